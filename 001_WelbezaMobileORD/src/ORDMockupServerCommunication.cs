@@ -5,10 +5,7 @@ using System.Xml.Linq;
 using System.Threading;
 
 using Welbeza.Mobile.Generic;
-using Welbeza.Mobile.Generic.ServiceLocator;
 using Welbeza.Mobile.Adapter.Mockup.DataGenerator;
-
-using Welbeza.Mobile.MyOBRARO.UI;
 
 namespace Welbeza.Mobile.ORD
 {

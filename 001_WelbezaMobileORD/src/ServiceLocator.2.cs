@@ -21,7 +21,7 @@ namespace Welbeza.Mobile.ORD
         {
             #region IWebServiceInvoker Members
 
-            public bool InvokeDependingOnUI(bool ignoreSSLErrors, bool invokeOnBackground, Welbeza.Mobile.Generic.InvokeWebMethodEvent invokeWebMethod)
+            public bool InvokeDependingOnUI(bool ignoreSSLErrors, bool invokeOnBackground, InvokeWebMethodEvent invokeWebMethod)
             {
                 throw new NotImplementedException();
             }

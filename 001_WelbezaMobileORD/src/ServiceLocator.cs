@@ -1,6 +1,5 @@
 using Android.Content;
 using Welbeza.Mobile.ORD.DataServices;
-using Welbeza.Mobile.ORD.Models;
 using Welbeza.Mobile.ORD.SQLiteDatabase;
 using System;
 using System.ComponentModel;
@@ -12,10 +11,8 @@ using System.ServiceModel.Channels;
 using System.Xml;
 using System.Xml.Linq;
 using Welbeza.Mobile.Generic;
-using Welbeza.Mobile.Generic.Communications;
 using System.Security.Authentication;
 using Android.OS;
-using Welbeza.Mobile.ORD.DataServices.DomainObjects;
 
 namespace Welbeza.Mobile.ORD
 {

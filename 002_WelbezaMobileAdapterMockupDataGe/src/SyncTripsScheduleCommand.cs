@@ -181,6 +181,7 @@ namespace Welbeza.Mobile.Adapter.Mockup.DataGenerator.Commands
 			stop.Attributes["door-number"] = doorNumber;
 			stop.Attributes["city-name"] = cityName;
 			stop.Attributes["phone-number"] = phoneNumber;
+			stop.Attributes["phone-number-second"] = "";
 			// The appointment times and planned times are written from the same two arguments, so
 			// in this output they are always equal.
 			stop.Attributes["appointment-start-time"] = plannedStartDate.ToString(CultureInfo.InvariantCulture);
@@ -227,6 +228,7 @@ namespace Welbeza.Mobile.Adapter.Mockup.DataGenerator.Commands
 			orderXml.Attributes ["client-name"] = clientName;
 			orderXml.Attributes ["product"] = product;
 			orderXml.Attributes ["comment"] = comment;
+			orderXml.Attributes ["tactical-start"] = "";
 			orderXml.Attributes ["action-kind"] = orderKind;
 			orderXml.Attributes ["action-kind-name"] = "Laden";
 

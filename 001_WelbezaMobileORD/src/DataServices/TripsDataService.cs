@@ -253,7 +253,7 @@ namespace Welbeza.Mobile.ORD.DataServices
                 Comment = s.Attribute("stop-comment").Value,
 
                 StopKind = s.Attribute("name").Value == "stop" ? StopKind.stop :
-                            s.Attribute("name").Value == "drive_through" ? StopKind.drive_through :
+                            s.Attribute("name").Value == "drive_through" ? StopKind.pause :
                             s.Attribute("name").Value == "couple" ? StopKind.couple : StopKind.decouple,
 
                 ActionKindName = s.Attribute("action-kind-name").Value,

@@ -36,7 +36,6 @@ namespace Welbeza.Mobile.ORD.ViewModels
         /// <summary>
         /// Идентификатор заказа.
         /// </summary>
-        [PrimaryKey]
         public int IdOrder {
             get {
                 return idOrder;

@@ -365,7 +365,7 @@ namespace Welbeza.Mobile.ORD.ViewModels
 			}
 
 			// Alle Stops, außer Abkupplung/Kuppelhalt, sind leer
-			if (Stops.Where(x => x.StopKind == StopKind.transit || x.StopKind == StopKind.pause).All(x => x.Status == StatusType.finished))
+			if (Stops.Where(x => x.StopKind == StopKind.stop || x.StopKind == StopKind.pause).All(x => x.Status == StatusType.finished))
 			{
 				Status = TripType.completed;
 				return;
@@ -387,13 +387,13 @@ namespace Welbeza.Mobile.ORD.ViewModels
 		/// </summary>
 		public ViewModelObservableCollection<StopInfo> GetFilteredStops()
 		{
-			// Keeps transit, pause and decouple stops and drops couple stops, ordered by
+			// Keeps address, pause and decouple stops and drops couple stops, ordered by
 			// StopNumber. The result is a new collection, so adding to it does not trigger the
 			// wiring on Stops.
 			List<StopInfo> stopsFilteredSorted =
 				Stops.Where(
 					s =>
-					(s.StopKind == StopKind.transit) || (s.StopKind == StopKind.pause) ||
+					(s.StopKind == StopKind.stop) || (s.StopKind == StopKind.pause) ||
 					(s.StopKind == StopKind.decouple)).OrderBy(s => s.StopNumber).ToList();
 
 

@@ -155,9 +155,9 @@ namespace Welbeza.Mobile.ORD.ViewModels
 						if (OnRealizeStop == null)
 							return;
 
-						// Unload and pause stops with a refused order lacking a remark are
+						// Address and pause stops with a refused order lacking a remark are
 						// blocked: the dialog only warns and the stop stays open.
-						if ((c.StopKind == StopKind.unload || c.StopKind == StopKind.pause) && c.Orders.Any(o => o.Refused && String.IsNullOrWhiteSpace(o.Comment)))
+						if ((c.StopKind == StopKind.stop || c.StopKind == StopKind.pause) && c.Orders.Any(o => o.Refused && String.IsNullOrWhiteSpace(o.Comment)))
 						{
 							ServiceLocator.UserInputDialog.RequestUserInput(
 								c.Context,
@@ -235,7 +235,7 @@ namespace Welbeza.Mobile.ORD.ViewModels
 		/// </summary>
 		public int CheckIfFirstTrip()
 		{
-			TripInfo trip = Trips.FirstOrDefault(x => x.Status == TripType.new_ || x.Status == TripType.completed);
+			TripInfo trip = Trips.FirstOrDefault(x => x.Status == TripType.mutable || x.Status == TripType.completed);
 
 			if (trip == null) return 0;
 
@@ -243,11 +243,11 @@ namespace Welbeza.Mobile.ORD.ViewModels
 
 		}
 		/// <summary>
-		/// First unload or pause stop still new or started, or 0 when none is left.
+		/// First address or pause stop still new or started, or 0 when none is left.
 		/// </summary>
 		public int CheckIfFirstStopOrPause(TripInfo trip)
 		{
-			StopInfo stop = trip.Stops.FirstOrDefault(x => (x.StopKind == StopKind.unload || x.StopKind == StopKind.pause) && (x.Status == StatusType.new_ || x.Status == StatusType.started));
+			StopInfo stop = trip.Stops.FirstOrDefault(x => (x.StopKind == StopKind.stop || x.StopKind == StopKind.pause) && (x.Status == StatusType.mutable || x.Status == StatusType.started));
 
 			if (stop != null)
 				return stop.IdStop;

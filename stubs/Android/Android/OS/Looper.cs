@@ -1,0 +1,101 @@
+// Stand-in for Android.OS: the looper, handler, bundle, build and clock of the phone stand-in.
+using System;
+using System.Collections.Concurrent;
+using System.Threading;
+
+namespace Android.OS
+{
+    public class Looper : Java.Lang.Object
+    {
+        private readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        private Thread thread;
+
+        public static Looper MainLooper
+        {
+            get { return Android.Host.Phone.MainLooper; }
+        }
+
+        internal DateTime LastActivity { get; private set; } = DateTime.UtcNow;
+
+        internal bool IsCurrentThread
+        {
+            get { return Thread.CurrentThread == thread; }
+        }
+
+        /// <summary>
+        /// Starts the main thread; its SynchronizationContext posts to this looper, so async
+        /// completions started there come back to it.
+        /// </summary>
+        internal static Looper StartMain()
+        {
+            var looper = new Looper();
+            looper.thread = new Thread(looper.Loop) { IsBackground = true, Name = "main" };
+            looper.thread.Start();
+            return looper;
+        }
+
+        internal void Post(Action action)
+        {
+            LastActivity = DateTime.UtcNow;
+            queue.Add(action);
+        }
+
+        private void Loop()
+        {
+            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(this));
+            foreach (var action in queue.GetConsumingEnumerable())
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    Android.Host.Phone.WriteLog("Uncaught exception on the main thread: " + e);
+                }
+                LastActivity = DateTime.UtcNow;
+            }
+        }
+
+        private class LooperSynchronizationContext : SynchronizationContext
+        {
+            private readonly Looper looper;
+
+            public LooperSynchronizationContext(Looper looper)
+            {
+                this.looper = looper;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                looper.Post(() => d(state));
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                Android.Host.Phone.RunOnMain(() => d(state));
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
+        }
+    }
+
+    public class Handler : Java.Lang.Object
+    {
+        private readonly Looper looper;
+
+        public Handler(Looper looper)
+        {
+            this.looper = looper;
+        }
+
+        public bool Post(Action action)
+        {
+            looper.Post(action);
+            return true;
+        }
+    }
+}
