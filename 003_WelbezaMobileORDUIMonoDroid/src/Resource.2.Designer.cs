@@ -3,7 +3,6 @@
 namespace Welbeza.Mobile.ORD.UI.MonoDroid {
 	
 	
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		
 		public Resource() {
@@ -1166,6 +1165,21 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid {
 			
 			// aapt resource value: 2131099779
 			public const int switch_thumb_material_light = 2131099779;
+			
+			// aapt resource value: 0x7f060084
+			public const int editTextBorder = 2131099780;
+			
+			// aapt resource value: 0x7f060085
+			public const int lightGreyedOut = 2131099781;
+			
+			// aapt resource value: 0x7f060086
+			public const int mainMenuButtonBackground = 2131099782;
+			
+			// aapt resource value: 0x7f060087
+			public const int platformToolbarBackground = 2131099783;
+			
+			// aapt resource value: 0x7f060088
+			public const int stopButtonBackground = 2131099784;
 			
 			static Color() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();

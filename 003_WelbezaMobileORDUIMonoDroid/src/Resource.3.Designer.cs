@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 
 namespace Welbeza.Mobile.ORD.UI.MonoDroid {
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		public partial class Drawable {
 			// aapt resource value: 0x7f020000
@@ -471,6 +470,45 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid {
 			
 			// aapt resource value: 0x7f02009b
 			public const int notification_template_icon_bg = 2130837659;
+			
+			// aapt resource value: 0x7f02009c
+			public const int bar_blend = 2130837660;
+			
+			// aapt resource value: 0x7f02009d
+			public const int cancel_32px = 2130837661;
+			
+			// aapt resource value: 0x7f02009e
+			public const int icon_pause_a = 2130837662;
+			
+			// aapt resource value: 0x7f02009f
+			public const int info_32px = 2130837663;
+			
+			// aapt resource value: 0x7f0200a0
+			public const int logout_32px = 2130837664;
+			
+			// aapt resource value: 0x7f0200a1
+			public const int offline_yellow_24 = 2130837665;
+			
+			// aapt resource value: 0x7f0200a2
+			public const int offline_yellow_48 = 2130837666;
+			
+			// aapt resource value: 0x7f0200a3
+			public const int online_green_24 = 2130837667;
+			
+			// aapt resource value: 0x7f0200a4
+			public const int online_green_48 = 2130837668;
+			
+			// aapt resource value: 0x7f0200a5
+			public const int settings_32px = 2130837669;
+			
+			// aapt resource value: 0x7f0200a6
+			public const int tab_messages = 2130837670;
+			
+			// aapt resource value: 0x7f0200a7
+			public const int tab_selector = 2130837671;
+			
+			// aapt resource value: 0x7f0200a8
+			public const int tab_trips = 2130837672;
 			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1222,6 +1260,204 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid {
 			// aapt resource value: 0x7f0c0071
 			public const int wrapper_messages_buttons = 2131492977;
 			
+			// aapt resource value: 0x7f0c00f7
+			public const int amountTextView = 2131493111;
+			
+			// aapt resource value: 0x7f0c00f8
+			public const int backImageView = 2131493112;
+			
+			// aapt resource value: 0x7f0c00f9
+			public const int btnFirstPhone = 2131493113;
+			
+			// aapt resource value: 0x7f0c00fa
+			public const int btnSecondPhone = 2131493114;
+			
+			// aapt resource value: 0x7f0c00fb
+			public const int btnSendMessage = 2131493115;
+			
+			// aapt resource value: 0x7f0c00fc
+			public const int buttonDemo = 2131493116;
+			
+			// aapt resource value: 0x7f0c00fd
+			public const int buttonLogin = 2131493117;
+			
+			// aapt resource value: 0x7f0c00fe
+			public const int CombustibleLabel = 2131493118;
+			
+			// aapt resource value: 0x7f0c00ff
+			public const int CombustibleLayout = 2131493119;
+			
+			// aapt resource value: 0x7f0c0100
+			public const int CommentsTextview = 2131493120;
+			
+			// aapt resource value: 0x7f0c0101
+			public const int commentTextView = 2131493121;
+			
+			// aapt resource value: 0x7f0c0102
+			public const int editDriverName = 2131493122;
+			
+			// aapt resource value: 0x7f0c0103
+			public const int editDriverNumber = 2131493123;
+			
+			// aapt resource value: 0x7f0c0104
+			public const int editTruckName = 2131493124;
+			
+			// aapt resource value: 0x7f0c0105
+			public const int ImageViewArrowBack = 2131493125;
+			
+			// aapt resource value: 0x7f0c0106
+			public const int ImageViewRefresh = 2131493126;
+			
+			// aapt resource value: 0x7f0c0107
+			public const int LabelMinutesNumberPicker = 2131493127;
+			
+			// aapt resource value: 0x7f0c0108
+			public const int LabelPeopleNumberPicker = 2131493128;
+			
+			// aapt resource value: 0x7f0c0109
+			public const int liststop = 2131493129;
+			
+			// aapt resource value: 0x7f0c010a
+			public const int listView1 = 2131493130;
+			
+			// aapt resource value: 0x7f0c010b
+			public const int locationImageView = 2131493131;
+			
+			// aapt resource value: 0x7f0c010c
+			public const int locationTextView = 2131493132;
+			
+			// aapt resource value: 0x7f0c010d
+			public const int MantenimientoLabel = 2131493133;
+			
+			// aapt resource value: 0x7f0c010e
+			public const int MantenimientoLayout = 2131493134;
+			
+			// aapt resource value: 0x7f0c010f
+			public const int minus_km = 2131493135;
+			
+			// aapt resource value: 0x7f0c0110
+			public const int minus_maintenance = 2131493136;
+			
+			// aapt resource value: 0x7f0c0111
+			public const int minus_refuel = 2131493137;
+			
+			// aapt resource value: 0x7f0c0112
+			public const int MinutesNumberPicker = 2131493138;
+			
+			// aapt resource value: 0x7f0c0113
+			public const int nameTextView = 2131493139;
+			
+			// aapt resource value: 0x7f0c0114
+			public const int orderAmountTextView = 2131493140;
+			
+			// aapt resource value: 0x7f0c0115
+			public const int orderCommentTextView = 2131493141;
+			
+			// aapt resource value: 0x7f0c0116
+			public const int orderNumberTextView = 2131493142;
+			
+			// aapt resource value: 0x7f0c0117
+			public const int orderProductTextView = 2131493143;
+			
+			// aapt resource value: 0x7f0c0118
+			public const int pager = 2131493144;
+			
+			// aapt resource value: 0x7f0c0119
+			public const int pausieImage = 2131493145;
+			
+			// aapt resource value: 0x7f0c011a
+			public const int PeopleNumberPicker = 2131493146;
+			
+			// aapt resource value: 0x7f0c011b
+			public const int phoneTextView = 2131493147;
+			
+			// aapt resource value: 0x7f0c011c
+			public const int plus_km = 2131493148;
+			
+			// aapt resource value: 0x7f0c011d
+			public const int plus_maintenance = 2131493149;
+			
+			// aapt resource value: 0x7f0c011e
+			public const int plus_refuel = 2131493150;
+			
+			// aapt resource value: 0x7f0c011f
+			public const int secondContactNumberButton = 2131493151;
+			
+			// aapt resource value: 0x7f0c0120
+			public const int statusButton = 2131493152;
+			
+			// aapt resource value: 0x7f0c0121
+			public const int switchImageView = 2131493153;
+			
+			// aapt resource value: 0x7f0c0122
+			public const int syncImageView = 2131493154;
+			
+			// aapt resource value: 0x7f0c0123
+			public const int tabs = 2131493155;
+			
+			// aapt resource value: 0x7f0c0124
+			public const int tacticalTimeTextView = 2131493156;
+			
+			// aapt resource value: 0x7f0c0125
+			public const int telephoneImageView = 2131493157;
+			
+			// aapt resource value: 0x7f0c0126
+			public const int textview_tripname = 2131493158;
+			
+			// aapt resource value: 0x7f0c0127
+			public const int TextViewAction = 2131493159;
+			
+			// aapt resource value: 0x7f0c0128
+			public const int TextViewLocation = 2131493160;
+			
+			// aapt resource value: 0x7f0c0129
+			public const int TextViewPauseInterval = 2131493161;
+			
+			// aapt resource value: 0x7f0c012a
+			public const int TextViewStopName = 2131493162;
+			
+			// aapt resource value: 0x7f0c012b
+			public const int TextViewTime = 2131493163;
+			
+			// aapt resource value: 0x7f0c012c
+			public const int timeTextView = 2131493164;
+			
+			// aapt resource value: 0x7f0c012d
+			public const int titleTextView = 2131493165;
+			
+			// aapt resource value: 0x7f0c012e
+			public const int toolbar = 2131493166;
+			
+			// aapt resource value: 0x7f0c012f
+			public const int toolbar_logo = 2131493167;
+			
+			// aapt resource value: 0x7f0c0130
+			public const int toolbar_settings = 2131493168;
+			
+			// aapt resource value: 0x7f0c0131
+			public const int toolbar_title = 2131493169;
+			
+			// aapt resource value: 0x7f0c0132
+			public const int TourQualificationImageView = 2131493170;
+			
+			// aapt resource value: 0x7f0c0133
+			public const int txtComment = 2131493171;
+			
+			// aapt resource value: 0x7f0c0134
+			public const int txtMessage = 2131493172;
+			
+			// aapt resource value: 0x7f0c0135
+			public const int txtTitle = 2131493173;
+			
+			// aapt resource value: 0x7f0c0136
+			public const int valueKm = 2131493174;
+			
+			// aapt resource value: 0x7f0c0137
+			public const int valueMaintenance = 2131493175;
+			
+			// aapt resource value: 0x7f0c0138
+			public const int valueRefuel = 2131493176;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1476,6 +1712,45 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid {
 			
 			// aapt resource value: 0x7f040048
 			public const int TripsList = 2130968648;
+			
+			// aapt resource value: 0x7f040049
+			public const int CustomTab = 2130968649;
+			
+			// aapt resource value: 0x7f04004a
+			public const int loginActivity = 2130968650;
+			
+			// aapt resource value: 0x7f04004b
+			public const int main = 2130968651;
+			
+			// aapt resource value: 0x7f04004c
+			public const int OrderListRow = 2130968652;
+			
+			// aapt resource value: 0x7f04004d
+			public const int PayPause_item = 2130968653;
+			
+			// aapt resource value: 0x7f04004e
+			public const int PayPause_item_ended = 2130968654;
+			
+			// aapt resource value: 0x7f04004f
+			public const int PhoneOptions = 2130968655;
+			
+			// aapt resource value: 0x7f040050
+			public const int Stop_item = 2130968656;
+			
+			// aapt resource value: 0x7f040051
+			public const int Stop_item_ended = 2130968657;
+			
+			// aapt resource value: 0x7f040052
+			public const int StopDetailsLayout = 2130968658;
+			
+			// aapt resource value: 0x7f040053
+			public const int StopListRow = 2130968659;
+			
+			// aapt resource value: 0x7f040054
+			public const int StopsView = 2130968660;
+			
+			// aapt resource value: 0x7f040055
+			public const int TripFinish = 2130968661;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -810,6 +810,114 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid {
 			// aapt resource value: 0x7f0c0034
 			public const int status_bar_notification_info_overflow = 2131230772;
 			
+			// aapt resource value: 0x7f08010a
+			public const int About = 2131230986;
+			
+			// aapt resource value: 0x7f08010b
+			public const int AttributeNotReceived = 2131230987;
+			
+			// aapt resource value: 0x7f08010c
+			public const int ButtonCompleteText = 2131230988;
+			
+			// aapt resource value: 0x7f08010d
+			public const int ButtonFinishStopText = 2131230989;
+			
+			// aapt resource value: 0x7f08010e
+			public const int ButtonStartStopText = 2131230990;
+			
+			// aapt resource value: 0x7f08010f
+			public const int CloseAppQuestion = 2131230991;
+			
+			// aapt resource value: 0x7f080110
+			public const int ErrorTitle = 2131230992;
+			
+			// aapt resource value: 0x7f080111
+			public const int Exit = 2131230993;
+			
+			// aapt resource value: 0x7f080112
+			public const int Finish = 2131230994;
+			
+			// aapt resource value: 0x7f080113
+			public const int FinishTripInvalidKm = 2131230995;
+			
+			// aapt resource value: 0x7f080114
+			public const int Information = 2131230996;
+			
+			// aapt resource value: 0x7f080115
+			public const int InletKM = 2131230997;
+			
+			// aapt resource value: 0x7f080116
+			public const int kHotlineNumber = 2131230998;
+			
+			// aapt resource value: 0x7f080117
+			public const int LoginCredentialsEmptyMessage = 2131230999;
+			
+			// aapt resource value: 0x7f080118
+			public const int LoginFailed = 2131231000;
+			
+			// aapt resource value: 0x7f080119
+			public const int LoginSuccess = 2131231001;
+			
+			// aapt resource value: 0x7f08011a
+			public const int LoginTruckEmptyMessage = 2131231002;
+			
+			// aapt resource value: 0x7f08011b
+			public const int Logout = 2131231003;
+			
+			// aapt resource value: 0x7f08011c
+			public const int LogoutAppQuestion = 2131231004;
+			
+			// aapt resource value: 0x7f08011d
+			public const int MenuTripOdometerTitle = 2131231005;
+			
+			// aapt resource value: 0x7f08011e
+			public const int MessageSendOK = 2131231006;
+			
+			// aapt resource value: 0x7f08011f
+			public const int NoInternetAccess = 2131231007;
+			
+			// aapt resource value: 0x7f080120
+			public const int Proceed = 2131231008;
+			
+			// aapt resource value: 0x7f080121
+			public const int RealizeStop = 2131231009;
+			
+			// aapt resource value: 0x7f080122
+			public const int RealizeTrip = 2131231010;
+			
+			// aapt resource value: 0x7f080123
+			public const int RequiredDataError = 2131231011;
+			
+			// aapt resource value: 0x7f080124
+			public const int SessionInfoNotReceivedLabelText = 2131231012;
+			
+			// aapt resource value: 0x7f080125
+			public const int Settings = 2131231013;
+			
+			// aapt resource value: 0x7f080126
+			public const int Start = 2131231014;
+			
+			// aapt resource value: 0x7f080127
+			public const int Stop = 2131231015;
+			
+			// aapt resource value: 0x7f080128
+			public const int StopDetailsChoosePhone = 2131231016;
+			
+			// aapt resource value: 0x7f080129
+			public const int StopDetailsPlannedText = 2131231017;
+			
+			// aapt resource value: 0x7f08012a
+			public const int StopTrip = 2131231018;
+			
+			// aapt resource value: 0x7f08012b
+			public const int Title = 2131231019;
+			
+			// aapt resource value: 0x7f08012c
+			public const int UnknownError = 2131231020;
+			
+			// aapt resource value: 0x7f08012d
+			public const int Warning = 2131231021;
+			
 			// Mono nicety
 			private String () {}
 		}

@@ -1039,6 +1039,12 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid {
 			// aapt resource value: 0x7f0b014f
 			public const int top_label = 2131427663;
 			
+			// aapt resource value: 0x7f0b0158
+			public const int AppThemeCompatFlatDark = 2131427672;
+			
+			// aapt resource value: 0x7f0b0159
+			public const int AppThemeFlatDark = 2131427673;
+			
 			static Style()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -6,7 +6,6 @@ using Android.Runtime;
 using Android.App;
 using Android.Content;
 using Android.Graphics.Drawables;
-using Android.Graphics.Drawables.Shapes;
 using Android.Graphics;
 using Android.Widget;
 

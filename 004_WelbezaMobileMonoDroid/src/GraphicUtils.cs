@@ -1,4 +1,3 @@
-using Android.Graphics.Drawables.Shapes;
 
 namespace Welbeza.Mobile.MonoDroid
 {

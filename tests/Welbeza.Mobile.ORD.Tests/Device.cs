@@ -1,51 +1,65 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Android.Host;
-using Welbeza.Mobile.Generic;
-using Welbeza.Mobile.MonoDroid;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Welbeza.Mobile.ORD.Tests
 {
-    /// <summary>
-    /// Boots the phone stand-in once for the test run, on a new data folder, with the platform
-    /// services the app registers at start.
-    /// </summary>
     public static class Device
     {
         private static readonly object bootLock = new object();
 
+        public static string NewDataFolder()
+        {
+            return Path.Combine(Path.GetTempPath(), "ord-tests-" + Guid.NewGuid().ToString("N"));
+        }
+
+        /// <summary>
+        /// Boots the phone stand-in in this process, once, with the app on a new data folder; the
+        /// app registers its services as it starts.
+        /// </summary>
         public static void Boot()
         {
             lock (bootLock)
             {
                 if (Phone.MainLooper != null)
                     return;
-                Phone.Boot(Path.Combine(Path.GetTempPath(), "ord-tests-" + Guid.NewGuid().ToString("N")));
-                ServiceLocator.DispatchOnUIThread = new DispatchAdapter();
-                ServiceLocator.MessageDialog = new MessageDialogAdapter();
-                ServiceLocator.ProgressReport = new ProgressReportAdapter();
-                ServiceLocator.UserInputDialog = new UserInputDialogAdapter();
-                ServiceLocator.NetworkConnectivity = new NetworkConnectivity();
-                ServiceLocator.Translation = new TranslationAdapter();
-                ServiceLocator.AppSettingsStore = new SettingsStore();
+                Phone.Boot(NewDataFolder(), typeof(Welbeza.Mobile.ORD.UI.MonoDroid.UI.Main).Assembly);
+                Phone.WaitIdle();
             }
         }
 
         /// <summary>
-        /// Counts the stores; the app's own store arrives with the app.
+        /// Runs the start program on the data folder with the commands, as a user at its prompt,
+        /// and gives the screen printed after each command (the first is the screen at start).
         /// </summary>
-        public class SettingsStore : IAppSettingsStore
+        public static List<string> Run(string dataFolder, params string[] commands)
         {
-            public int GeneralSettingsStored;
-
-            public void StoreAppSettings() { }
-            public void RetrieveAppSettings() { }
-            public void StoreGeneralSettings() { GeneralSettingsStored++; }
-            public void RetrieveSettingsForService() { }
-            public void StoreLastUserName() { }
+            var start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Device.dll") + "\" \"" + dataFolder + "\"")
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false
+            };
+            using (var process = Process.Start(start))
+            {
+                process.ErrorDataReceived += (s, e) => { };
+                process.BeginErrorReadLine();
+                foreach (var command in commands)
+                    process.StandardInput.WriteLine(command);
+                process.StandardInput.Close();
+                var output = process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(120000), "The start program did not end.");
+                var screens = output.Split(new[] { "\n> " }, StringSplitOptions.None).ToList();
+                screens[0] = screens[0].Substring(screens[0].IndexOf("\n==", StringComparison.Ordinal) + 1);
+                return screens;
+            }
         }
     }
 }

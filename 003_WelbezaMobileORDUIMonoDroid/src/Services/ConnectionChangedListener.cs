@@ -4,7 +4,6 @@ using Android.Content;
 using Android.Content.PM;
 using Android.Net;
 using Android.OS;
-using Android.Support.V4.Widget;
 using Android.Widget;
 using Welbeza.Mobile.ORD.ViewModels;
 using Welbeza.Mobile.ORD.UI.MonoDroid.UI;

@@ -5,8 +5,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Text.Method;
 using Android.Net;
-using Welbeza.Mobile.Generic.Resources.Languages;
-using Welbeza.Mobile.Generic.ServiceLocator;
+using Welbeza.Mobile.Generic;
 
 namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 {

@@ -4,7 +4,7 @@ using Android.Locations;
 using Android.OS;
 using Android.Gms.Location;
 using Android.Runtime;
-using Welbeza.Mobile.ORD.UI.MonoDroid.Helpers;
+using static Welbeza.Mobile.ORD.UI.MonoDroid.Helpers;
 using Welbeza.Mobile.ORD.ViewModels;
 using System;
 using Android.Gms.Common;

@@ -10,8 +10,7 @@ using Android.Support.V7.Widget;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using Welbeza.Mobile.Generic.ServiceLocator;
-using Welbeza.Mobile.Generic.Services.AppSettings;
+using Welbeza.Mobile.Generic;
 using Welbeza.Mobile.ORD.MonoDroid;
 
 namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI

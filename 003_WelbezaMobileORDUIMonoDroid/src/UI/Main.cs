@@ -11,12 +11,10 @@ using Android.Support.V7.App;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Welbeza.Mobile.Generic.ServiceLocator;
+using Welbeza.Mobile.Generic;
 using Welbeza.Mobile.ORD.MonoDroid;
-using Welbeza.Mobile.ORD.UI.MonoDroid.Adapters;
 using Welbeza.Mobile.ORD.UI.MonoDroid.Services;
 using Welbeza.Mobile.ORD.ViewModels;
-using Welbeza.Mobile.ORD.ViewModels.Domain;
 
 using com.refractored;
 
@@ -28,7 +26,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 	/// Handles screen size and orientation changes itself, so rotating does not recreate the
 	/// activity and reset the tabs.
 	/// </summary>
-	[Activity(Label = "Main", Theme = "@style/AppTheme", ConfigurationChanges = global::Android.Content.PM.ConfigChanges.ScreenSize | global::Android.Content.PM.ConfigChanges.Orientation)]	
+	[Activity(Label = "Main", MainLauncher = true, Theme = "@style/AppTheme", ConfigurationChanges = global::Android.Content.PM.ConfigChanges.ScreenSize | global::Android.Content.PM.ConfigChanges.Orientation)]	
     public class Main : ActivityBase, IOnTabReselectedListener,ViewPager.IOnPageChangeListener
     {
         /// <summary>

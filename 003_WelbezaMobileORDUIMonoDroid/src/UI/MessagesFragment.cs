@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using Welbeza.Mobile.Generic;
-using Welbeza.Mobile.Generic.MonoDroid;
 using Welbeza.Mobile.ORD.ViewModels;
 
 namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI

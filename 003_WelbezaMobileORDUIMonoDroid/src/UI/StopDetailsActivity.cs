@@ -7,7 +7,6 @@ using Welbeza.Mobile.MonoDroid;
 using Android.Widget;
 using System;
 using Android.Support.V7.Widget;
-using Welbeza.Mobile.ORD.VL;
 using Welbeza.Mobile.MonoDroid.DataAdapters;
 using Android.Content;
 using System.Diagnostics;
@@ -86,7 +85,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
         // greater than 2.
         if (selectedTrip.Stops.IndexOf(selectedTrip.SelectedStop) + 1 > selectedTrip.Stops.IndexOf(selectedTrip.Stops.LastOrDefault()))
         {
-          if (selectedTrip.SelectedStop.Status == StatusType.Finished)
+          if (selectedTrip.SelectedStop.Status == StatusType.finished)
           {
             // Result.FirstUser tells the caller that the last stop of the trip was finished.
             if (selectedTrip.Stops.IndexOf(selectedTrip.SelectedStop) == selectedTrip.Stops.IndexOf(selectedTrip.Stops.LastOrDefault()))
@@ -100,12 +99,12 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
         {
           // A finished stop followed by the End stop also counts as the trip being done, so the
           // caller gets FirstUser.
-          if (selectedTrip.Stops.ElementAt(selectedTrip.Stops.IndexOf(selectedTrip.SelectedStop) + 1).StopKind == StopKind.End && currentStop.Status == StatusType.Finished)
+          if (selectedTrip.Stops.ElementAt(selectedTrip.Stops.IndexOf(selectedTrip.SelectedStop) + 1).StopKind == StopKind.decouple && currentStop.Status == StatusType.finished)
           {
             SetResult(Result.FirstUser);
             Finish();
           }
-          else if (currentStop.Status == StatusType.Finished)
+          else if (currentStop.Status == StatusType.finished)
           {
             Finish();
           }
@@ -154,7 +153,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
       {
         switch (item.ItemType)
         {
-          case ItemType.Details:
+          case ItemType.StopInfo:
             holder = LayoutInflater.Inflate(Resource.Layout.StopListRow, null);
             if (holder.Tag == null)
             {
@@ -176,7 +175,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
               holder.Tag = viewHolder;
             }
             break;
-          case ItemType.Order:
+          case ItemType.OrderInfo:
             holder = LayoutInflater.Inflate(Resource.Layout.OrderListRow, null);
             if (holder.Tag == null)
             {
@@ -195,7 +194,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
         return holder;
       }, (i, v) =>
       {
-        if (i.ItemType == ItemType.Order)
+        if (i.ItemType == ItemType.OrderInfo)
         {
           var holder = v.Tag as OrderViewHolder;
           if (holder == null)
@@ -215,7 +214,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
           }
           else holder.OrderAmount.Text = " - ";
         }
-        else if (i.ItemType == ItemType.Details)
+        else if (i.ItemType == ItemType.StopInfo)
         {
           var holder = v.Tag as StopDetailsViewHolder;
           if (holder == null)
@@ -264,7 +263,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
           }
           // The button is only for the trip's first open stop (StopsActivity.FirstStop) while the
           // trip is started.
-          if (holder.Item.IdStop != StopsActivity.FirstStop || selectedTrip.Status != TripType.Started)
+          if (holder.Item.IdStop != StopsActivity.FirstStop || selectedTrip.Status != TripType.started)
           {
             statusButton.Visibility = Android.Views.ViewStates.Gone;
           }
@@ -272,13 +271,13 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
           // finishes it, Finished hides the button.
           switch (currentStop.Status)
           {
-            case StatusType.Waiting:
+            case StatusType.mutable:
               statusButton.Text = GetString(Resource.String.ButtonStartStopText);
               break;
-            case StatusType.Started:
+            case StatusType.started:
               statusButton.Text = GetString(Resource.String.ButtonFinishStopText);
               break;
-            case StatusType.Finished:
+            case StatusType.finished:
               statusButton.Visibility = Android.Views.ViewStates.Gone;
               break;
           }
@@ -294,8 +293,8 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
         currentStop.Context = this;
         // The dialog's confirm label depends on the trip: Ready gives the finish-stop text,
         // anything else gives the complete text.
-        var confirmString = Resources.GetString(viewModel.SelectedTrip.Status == TripType.Ready ? Resource.String.ButtonFinishStopText : Resource.String.ButtonCompleteText);
-        if (selectedTrip.SelectedStop.Status == StatusType.Waiting)
+        var confirmString = Resources.GetString(viewModel.SelectedTrip.Status == TripType.mutable ? Resource.String.ButtonFinishStopText : Resource.String.ButtonCompleteText);
+        if (selectedTrip.SelectedStop.Status == StatusType.mutable)
         {
           // When an odometer reading is required, the stop starts only after the dialog is
           // confirmed, in DialogFinishedClick.
@@ -310,15 +309,15 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
             selectedTrip.SelectedStop.StartStopCommand.Execute(selectedTrip.SelectedStop);
           }
         }
-        else if (selectedTrip.SelectedStop.Status == StatusType.Started)
+        else if (selectedTrip.SelectedStop.Status == StatusType.started)
         {
           // A started Start stop asks for completion details in a dialog; a Normal stop is carried
           // out at once. Other kinds do nothing.
-          if (selectedTrip.SelectedStop.StopKind == StopKind.Start)
+          if (selectedTrip.SelectedStop.StopKind == StopKind.stop)
           {
             FinishStopDialog();
           }
-          else if (selectedTrip.SelectedStop.StopKind == StopKind.Normal)
+          else if (selectedTrip.SelectedStop.StopKind == StopKind.pause)
           {
             selectedTrip.SelectedStop.RealizeStopCommand.Execute(selectedTrip.SelectedStop);
           }

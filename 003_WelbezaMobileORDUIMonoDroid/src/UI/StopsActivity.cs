@@ -8,14 +8,12 @@ using Android.Widget;
 using Android.Views;
 using Android.Content;
 using Android.Content.Res;
-using Android.Support.V4.Widget;
 using Welbeza.Mobile.Generic;
 using Welbeza.Mobile.MonoDroid.DataAdapters;
 using Welbeza.Mobile.MonoDroid;
 using Welbeza.Mobile.ORD.ViewModels;
 using Welbeza.Mobile.ORD.UI.MonoDroid.Services;
 using HockeyApp;
-using HockeyApp.Android;
 using static Welbeza.Mobile.ORD.UI.MonoDroid.Helpers.GenericHelpers;
 
 namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
@@ -172,8 +170,8 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                 // unchanged.
                 switch (i.StopKind)
                 {
-                    case StopKind.Stop:
-                        if (i.Status == StatusType.Ended)
+                    case StopKind.stop:
+                        if (i.Status == StatusType.finished)
                         {
                             v = LayoutInflater.Inflate(Resource.Layout.Stop_item_ended, null);
                         } else
@@ -195,9 +193,9 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                             v.Tag = holder;
                         }
                         break;
-                    case StopKind.PreparationTime:
-                    case StopKind.Pause:
-                        if (i.Status == StatusType.Ended)
+                    case StopKind.decouple:
+                    case StopKind.pause:
+                        if (i.Status == StatusType.finished)
                         {
                             v = LayoutInflater.Inflate(Resource.Layout.PayPause_item_ended, null);
                         } else
@@ -226,7 +224,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                 // Recomputed for every bound row; the result depends only on the trip.
                 FirstStop = viewModel.CheckIfFirstStopOrPause(selectedTrip);
                 // Fill in details.
-                if (i.StopKind == StopKind.Stop)
+                if (i.StopKind == StopKind.stop)
                 {
                     var holder = v.Tag as StopViewHolder;
                     if (holder == null)
@@ -239,13 +237,13 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
                     switch (holder.Item.Status)
                     {
-                        case StatusType.NotStarted:
+                        case StatusType.mutable:
                             holder.StopItemContainer.SetBackgroundResource(Resource.Color.white);
                             break;
-                        case StatusType.Started:
+                        case StatusType.started:
                             holder.StopItemContainer.SetBackgroundResource(Resource.Color.stopButtonBackground);
                             break;
-                        case StatusType.Ended:
+                        case StatusType.finished:
                             holder.StopItemContainer.SetBackgroundResource(Resource.Color.lightGreyedOut);
                             holder.StatusButton.Visibility = ViewStates.Gone;
                             holder.StopName.SetTextColor(Android.Support.V4.Content.ContextCompat.GetColorStateList(this, Resource.Color.mainMenuButtonBackground));
@@ -271,7 +269,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                     return;
                 }
 
-                if (i.StopKind == StopKind.PreparationTime || i.StopKind == StopKind.Pause)
+                if (i.StopKind == StopKind.decouple || i.StopKind == StopKind.pause)
                 {
                     var holder = v.Tag as PauseViewHolder;
 
@@ -282,7 +280,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                     holder.Item = i;
                     holder.StopLocation.Text = holder.Item.Location;
 
-                    if (holder.Item.StopKind == StopKind.Pause)
+                    if (holder.Item.StopKind == StopKind.pause)
                     {
                         holder.PauseImage.SetImageDrawable(Android.Support.V4.Content.ContextCompat.GetDrawable(this, Resource.Drawable.icon_pause_a));
                     }
@@ -300,7 +298,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                     }
                     // Only a preparation-time row that is the first stop, in a trip in progress,
                     // gets a Start/Finish button; pause rows never do.
-                    if(!(holder.Item.StopKind == StopKind.Pause) && FirstStop == holder.Item.IdStop && selectedTrip.Status == TripType.InProgress)
+                    if(!(holder.Item.StopKind == StopKind.pause) && FirstStop == holder.Item.IdStop && selectedTrip.Status == TripType.started)
                     {
                         SetStatusButtonState(holder.Item.Status, holder.StatusButton);
                     }
@@ -318,10 +316,10 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
         /// </summary>
         private void SetStatusButtonState(StatusType status, Button statusButton)
         {
-            if (status == StatusType.NotStarted)
+            if (status == StatusType.mutable)
             {
                 statusButton.Text = Resources.GetString(Resource.String.Start);
-            } else if (status == StatusType.Started)
+            } else if (status == StatusType.started)
             {
                 statusButton.Text = GetString(Resource.String.Finish);
             }
@@ -365,12 +363,12 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
             // Label for the dialog's confirm button; Finish only when the trip has not started
             // yet.
-            string message = Resources.GetString(viewModel.SelectedTrip.Status == TripType.NotStarted ? Resource.String.Finish : Resource.String.StopTrip);
+            string message = Resources.GetString(viewModel.SelectedTrip.Status == TripType.mutable ? Resource.String.Finish : Resource.String.StopTrip);
 
             // Not started: ask for the odometer if required, otherwise start directly. Started: a
             // stop opens the finish dialog, a preparation time is realized; a started pause does
             // nothing.
-            if (selectedTrip.SelectedStop.Status == StatusType.NotStarted)
+            if (selectedTrip.SelectedStop.Status == StatusType.mutable)
             {
                 if (selectedTrip.SelectedStop.OdometerRequired)
                 {
@@ -386,13 +384,13 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                 {
                     selectedTrip.SelectedStop.StartStopCommand.Execute(selectedTrip.SelectedStop);
                 }
-            } else if (selectedTrip.SelectedStop.Status == StatusType.Started)
+            } else if (selectedTrip.SelectedStop.Status == StatusType.started)
             {
-                if (selectedTrip.SelectedStop.StopKind == StopKind.Stop)
+                if (selectedTrip.SelectedStop.StopKind == StopKind.stop)
                 { 
                     FinishStopDialog(selectedTrip.SelectedStop);
                 }
-                else if ( selectedTrip.SelectedStop.StopKind == StopKind.PreparationTime)
+                else if ( selectedTrip.SelectedStop.StopKind == StopKind.decouple)
                 {
                     selectedTrip.SelectedStop.RealizeStopCommand.Execute(selectedTrip.SelectedStop);
                 }
@@ -448,7 +446,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
             viewModel.SelectedTrip.SelectedStop = viewModel.SelectedTrip.GetFilteredStops().ElementAt(position);
 
-            if (viewModel.SelectedTrip.SelectedStop.StopKind == StopKind.PreparationTime)
+            if (viewModel.SelectedTrip.SelectedStop.StopKind == StopKind.decouple)
             {
                 return;
             }
@@ -460,7 +458,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
         public void FinishStopDialog(StopInfo currentStop)
         {
 
-            StopDetailsDialogFragment dialog = new StopDetailsDialogFragment(this, currentStop);
+            StopDetailsDialogFragment dialog = new StopDetailsDialogFragment(this, currentStop, 0, 5, 0, 120, 0, 0);
             dialog.Show(FragmentManager, "StopDialog");
         }
 
@@ -507,7 +505,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                     Finish();
                     return;
                 }
-                if (selectedTrip.Stops.ElementAt(selectedTrip.Stops.IndexOf(selectedTrip.SelectedStop) + 1).StopKind == StopKind.Pause && selectedTrip.SelectedStop.Status == StatusType.Ended)
+                if (selectedTrip.Stops.ElementAt(selectedTrip.Stops.IndexOf(selectedTrip.SelectedStop) + 1).StopKind == StopKind.pause && selectedTrip.SelectedStop.Status == StatusType.finished)
                 {
                     Finish();
                     return;

@@ -22,6 +22,13 @@ namespace Android.Host
         public static bool NetworkOn { get; private set; } = true;
         public static bool Is24HourFormat { get; set; } = true;
 
+        /// <summary>The device clock, in milliseconds since boot.</summary>
+        public static long Clock { get; private set; }
+
+        public static readonly Activities Activities = new Activities();
+        public static readonly Components Components = new Components();
+        public static readonly Locations Locations = new Locations();
+
         /// <summary>What the device shows or was asked to do: log lines, toasts, started intents.</summary>
         public static readonly List<string> Log = new List<string>();
         public static readonly List<string> Toasts = new List<string>();
@@ -50,6 +57,9 @@ namespace Android.Host
                 var application = type == null ? new Android.App.Application() : (Android.App.Application)Activator.CreateInstance(type, true);
                 Android.App.Application.SetCurrent(application);
                 application.OnCreate();
+                var launcher = app?.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<Android.App.ActivityAttribute>()?.MainLauncher == true);
+                if (launcher != null)
+                    Activities.Launch(launcher, null, -1);
             });
         }
 
@@ -100,13 +110,8 @@ namespace Android.Host
         public static void WaitIdle(int quietMilliseconds = 700, int timeoutMilliseconds = 60000)
         {
             var end = DateTime.UtcNow.AddMilliseconds(timeoutMilliseconds);
-            while (DateTime.UtcNow < end)
-            {
-                RunOnMain(() => { });
-                if (DateTime.UtcNow - MainLooper.LastActivity > TimeSpan.FromMilliseconds(quietMilliseconds))
-                    return;
+            while (DateTime.UtcNow < end && MainLooper.IdleFor < TimeSpan.FromMilliseconds(quietMilliseconds))
                 Thread.Sleep(50);
-            }
         }
 
         /// <summary>
@@ -124,9 +129,28 @@ namespace Android.Host
             return false;
         }
 
+        /// <summary>Switching the network sends CONNECTIVITY_CHANGE.</summary>
         public static void SwitchNetwork(bool on)
         {
             NetworkOn = on;
+            Components.SendBroadcast(new Android.Content.Intent(Android.Net.ConnectivityManager.ConnectivityAction));
+        }
+
+        /// <summary>
+        /// Lets minutes pass on the device clock; each alarm falling due on the way fires at its
+        /// time, and the app has its time to react before the clock moves on.
+        /// </summary>
+        public static void Wait(double minutes)
+        {
+            var end = Clock + (long)(minutes * 60000);
+            long? next;
+            while ((next = Android.App.AlarmManager.Instance.NextAt(end)) != null)
+            {
+                Clock = Math.Max(Clock, next.Value);
+                Android.App.AlarmManager.Instance.Fire(Clock);
+                WaitIdle();
+            }
+            Clock = end;
         }
 
         public static void WriteLog(string line)

@@ -48,3 +48,17 @@ namespace Java.Util
         }
     }
 }
+
+namespace Java.Lang
+{
+    /// <summary>A class of the app; its name is the .NET type's full name.</summary>
+    public class Class : Object
+    {
+        public string Name { get; private set; }
+
+        public static Class FromType(System.Type type)
+        {
+            return new Class { Name = type.FullName };
+        }
+    }
+}

@@ -46,6 +46,10 @@ namespace Android.App
         {
             Hide();
         }
+
+        public void SetCanceledOnTouchOutside(bool cancel)
+        {
+        }
     }
 
     public class AlertDialog : Dialog

@@ -11,7 +11,10 @@ namespace Android.Content
 
     public abstract class Context : Java.Lang.Object
     {
+        public const string ActivityService = "activity";
+        public const string AlarmService = "alarm";
         public const string ConnectivityService = "connectivity";
+        public const string LayoutInflaterService = "layout_inflater";
 
         public virtual string PackageName
         {
@@ -28,6 +31,13 @@ namespace Android.Content
             get { return Android.Content.Res.Resources.System; }
         }
 
+        public Android.Content.Res.Resources.Theme Theme { get; } = new Android.Content.Res.Resources.Theme();
+
+        public Android.Content.PM.PackageManager PackageManager
+        {
+            get { return Android.Content.PM.PackageManager.Instance; }
+        }
+
         public string GetString(int resId)
         {
             return Resources.GetString(resId);
@@ -42,11 +52,45 @@ namespace Android.Content
         {
             switch (name)
             {
+                case ActivityService:
+                    return new Android.App.ActivityManager();
+                case AlarmService:
+                    return Android.App.AlarmManager.Instance;
                 case ConnectivityService:
                     return new Android.Net.ConnectivityManager();
+                case LayoutInflaterService:
+                    return Android.Views.LayoutInflater.From(this);
                 default:
                     return null;
             }
+        }
+
+        /// <summary>
+        /// Every permission the manifest asks for is granted.
+        /// </summary>
+        public Android.Content.PM.Permission CheckSelfPermission(string permission)
+        {
+            return Android.Content.PM.PackageManager.Instance.Requested(permission) ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied;
+        }
+
+        public virtual void StartActivity(Intent intent)
+        {
+            Phone.Activities.Start(intent, null, -1);
+        }
+
+        public void SendBroadcast(Intent intent)
+        {
+            Phone.Components.SendBroadcast(intent);
+        }
+
+        public ComponentName StartService(Intent service)
+        {
+            return Phone.Components.StartService(service);
+        }
+
+        public bool StopService(Intent service)
+        {
+            return Phone.Components.StopService(service.Component);
         }
     }
 

@@ -73,6 +73,17 @@ namespace Android.Graphics.Drawables
 {
     public class Drawable : Java.Lang.Object
     {
+        /// <summary>The resource's name, for a drawable or colour of the app's resources.</summary>
+        public string Name { get; private set; }
+
+        internal static Drawable FromResource(int id)
+        {
+            var name = Android.Host.ResourceTable.NameOf(id);
+            if (name.Item1 == "color")
+                return new ColorDrawable(new Color(new Android.Content.Res.ColorStateList(id).DefaultColor)) { Name = name.Item2 };
+            Android.Host.ResourceTable.File(id);
+            return new Drawable { Name = name.Item2 };
+        }
     }
 
     public class ColorDrawable : Drawable
@@ -107,12 +118,5 @@ namespace Android.Graphics.Drawables
 
         public Orientation GradientOrientation { get; private set; }
         public int[] Colors { get; private set; }
-    }
-}
-
-namespace Android.Graphics.Drawables.Shapes
-{
-    public abstract class Shape : Java.Lang.Object
-    {
     }
 }

@@ -15,7 +15,14 @@ namespace Android.OS
             get { return Android.Host.Phone.MainLooper; }
         }
 
-        internal DateTime LastActivity { get; private set; } = DateTime.UtcNow;
+        private DateTime lastActivity = DateTime.UtcNow;
+        private bool running;
+
+        /// <summary>How long the main thread has had nothing to run.</summary>
+        internal TimeSpan IdleFor
+        {
+            get { return running || queue.Count > 0 ? TimeSpan.Zero : DateTime.UtcNow - lastActivity; }
+        }
 
         internal bool IsCurrentThread
         {
@@ -36,7 +43,7 @@ namespace Android.OS
 
         internal void Post(Action action)
         {
-            LastActivity = DateTime.UtcNow;
+            lastActivity = DateTime.UtcNow;
             queue.Add(action);
         }
 
@@ -45,6 +52,7 @@ namespace Android.OS
             SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(this));
             foreach (var action in queue.GetConsumingEnumerable())
             {
+                running = true;
                 try
                 {
                     action();
@@ -53,7 +61,8 @@ namespace Android.OS
                 {
                     Android.Host.Phone.WriteLog("Uncaught exception on the main thread: " + e);
                 }
-                LastActivity = DateTime.UtcNow;
+                lastActivity = DateTime.UtcNow;
+                running = false;
             }
         }
 

@@ -34,3 +34,11 @@ namespace Android.Runtime
         }
     }
 }
+
+namespace Android.Runtime
+{
+    [System.AttributeUsage(System.AttributeTargets.Parameter | System.AttributeTargets.ReturnValue)]
+    public class GeneratedEnumAttribute : System.Attribute
+    {
+    }
+}

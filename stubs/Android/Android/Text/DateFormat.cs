@@ -1,4 +1,21 @@
-// Stand-in for Android.Text.Format: the phone stand-in's 24-hour setting.
+// Stand-in for Android.Text: input types, text transformations and the phone's 24-hour setting.
+namespace Android.Text
+{
+    [System.Flags]
+    public enum InputTypes
+    {
+        ClassText = 1,
+        TextFlagCapCharacters = 4096
+    }
+}
+
+namespace Android.Text.Method
+{
+    public interface ITransformationMethod
+    {
+    }
+}
+
 namespace Android.Text.Format
 {
     public static class DateFormat

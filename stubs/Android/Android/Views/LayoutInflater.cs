@@ -68,11 +68,14 @@ namespace Android.Views
             return view;
         }
 
+        /// <summary>
+        /// A plain name is a class of Android.Widget or Android.Views; a qualified one, such as
+        /// android.support.v7.widget.Toolbar, names a view class of the stand-in or the app.
+        /// </summary>
         private static Type ViewType(string name)
         {
-            var type = typeof(View).Assembly.GetType(name.Contains('.') ? name : "Android.Widget." + name)
-                ?? typeof(View).Assembly.GetType("Android.Views." + name)
-                ?? Phone.App?.GetType(name);
+            var names = name.Contains('.') ? new[] { name } : new[] { "Android.Widget." + name, "Android.Views." + name };
+            var type = names.SelectMany(n => new[] { typeof(View).Assembly, Phone.App }.Where(a => a != null).Select(a => a.GetType(n, false, true))).FirstOrDefault(t => t != null);
             if (type == null)
                 throw new InvalidOperationException("Binary XML file: Error inflating class " + name);
             return type;

@@ -53,6 +53,7 @@ namespace Android.Views
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public IViewParent Parent { get; internal set; }
         public Drawable Background { get; private set; }
+        public Java.Lang.Object Tag { get; set; }
         public int MinimumWidth { get; private set; }
         public int MinimumHeight { get; private set; }
         public int PaddingLeft { get; private set; }
@@ -98,6 +99,12 @@ namespace Android.Views
         public void SetBackgroundDrawable(Drawable background)
         {
             Background = background;
+        }
+
+        /// <summary>A colour or a drawable of the app's resources.</summary>
+        public void SetBackgroundResource(int resid)
+        {
+            Background = Drawable.FromResource(resid);
         }
 
         public View FindViewById(int id)

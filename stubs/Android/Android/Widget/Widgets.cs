@@ -21,10 +21,53 @@ namespace Android.Widget
         public virtual string Text { get; set; } = "";
         public string Hint { get; set; }
         public Color TextColor { get; private set; }
+        public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
+        public Android.Text.InputTypes InputType { get; private set; }
+        public Android.Text.Method.ITransformationMethod TransformationMethod { get; set; }
 
         public void SetTextColor(Color color)
         {
             TextColor = color;
+        }
+
+        public void SetTextColor(Android.Content.Res.ColorStateList colors)
+        {
+            TextColor = new Color(colors.DefaultColor);
+        }
+
+        public void SetSelectAllOnFocus(bool selectAllOnFocus)
+        {
+        }
+
+        public void SetRawInputType(Android.Text.InputTypes type)
+        {
+            InputType = type;
+        }
+    }
+
+    public class EditText : TextView
+    {
+        public EditText(Context context) : base(context)
+        {
+        }
+    }
+
+    /// <summary>The value always stays within the bounds.</summary>
+    public class NumberPicker : LinearLayout
+    {
+        private int value;
+
+        public NumberPicker(Context context) : base(context)
+        {
+        }
+
+        public int MinValue { get; set; }
+        public int MaxValue { get; set; }
+
+        public int Value
+        {
+            get { return Math.Min(Math.Max(value, MinValue), MaxValue); }
+            set { this.value = value; }
         }
     }
 
@@ -42,10 +85,21 @@ namespace Android.Widget
         }
 
         public Bitmap Bitmap { get; private set; }
+        public Android.Graphics.Drawables.Drawable Drawable { get; private set; }
 
         public void SetImageBitmap(Bitmap bitmap)
         {
             Bitmap = bitmap;
+        }
+
+        public void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable)
+        {
+            Drawable = drawable;
+        }
+
+        public void SetImageResource(int resId)
+        {
+            Drawable = Android.Graphics.Drawables.Drawable.FromResource(resId);
         }
     }
 
@@ -86,10 +140,44 @@ namespace Android.Widget
         public abstract T this[int position] { get; }
     }
 
+    public class AdapterView : ViewGroup
+    {
+        public AdapterView(Context context) : base(context)
+        {
+        }
+
+        public class ItemClickEventArgs : EventArgs
+        {
+            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
+            {
+                Parent = parent;
+                View = view;
+                Position = position;
+                Id = id;
+            }
+
+            public AdapterView Parent { get; private set; }
+            public View View { get; private set; }
+            public int Position { get; private set; }
+            public long Id { get; private set; }
+        }
+
+        public event EventHandler<ItemClickEventArgs> ItemClick;
+
+        public bool PerformItemClick(View view, int position, long id)
+        {
+            var handler = ItemClick;
+            if (handler == null)
+                return false;
+            handler(this, new ItemClickEventArgs(this, view, position, id));
+            return true;
+        }
+    }
+
     /// <summary>
     /// Its rows are the adapter's views, built anew whenever the adapter reports a change.
     /// </summary>
-    public class ListView : ViewGroup
+    public class ListView : AdapterView
     {
         private BaseAdapter adapter;
 

@@ -1,4 +1,4 @@
-using Welbeza.Mobile.ORD.UI.MonoDroid.Helpers;
+using static Welbeza.Mobile.ORD.UI.MonoDroid.Helpers;
 using Welbeza.Mobile.ORD.UI.MonoDroid.UI;
 
 namespace Welbeza.Mobile.ORD.MonoDroid

@@ -1,0 +1,28 @@
+// Stand-in for Android.Net.Uri on the phone stand-in.
+namespace Android.Net
+{
+    public class Uri : Java.Lang.Object
+    {
+        private readonly string text;
+
+        private Uri(string text)
+        {
+            this.text = text;
+        }
+
+        public static Uri Parse(string uriString)
+        {
+            return new Uri(uriString);
+        }
+
+        public string Scheme
+        {
+            get { var colon = text.IndexOf(':'); return colon < 0 ? null : text.Substring(0, colon); }
+        }
+
+        public override string ToString()
+        {
+            return text;
+        }
+    }
+}
