@@ -12,6 +12,9 @@ namespace Welbeza.Mobile.ORD.Tests
 {
     public static class Device
     {
+        /// <summary>The start's commands that lead a new user from the first start to the demo trips.</summary>
+        public static readonly string[] DemoSignIn = { "tap SettingsSaveButton", "tap buttonDemo" };
+
         private static readonly object bootLock = new object();
 
         public static string NewDataFolder()
@@ -40,6 +43,11 @@ namespace Welbeza.Mobile.ORD.Tests
         /// </summary>
         public static List<string> Run(string dataFolder, params string[] commands)
         {
+            return Run(dataFolder, (IEnumerable<string>)commands);
+        }
+
+        public static List<string> Run(string dataFolder, IEnumerable<string> commands)
+        {
             var start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Device.dll") + "\" \"" + dataFolder + "\"")
             {
                 RedirectStandardInput = true,
@@ -60,6 +68,13 @@ namespace Welbeza.Mobile.ORD.Tests
                 screens[0] = screens[0].Substring(screens[0].IndexOf("\n==", StringComparison.Ordinal) + 1);
                 return screens;
             }
+        }
+
+        /// <summary>A number the app saved in the data folder's ORD.db.</summary>
+        public static long Saved(string dataFolder, string query, params object[] args)
+        {
+            using (var database = new SQLite.SQLiteConnection(Path.Combine(dataFolder, "Documents", "ORD.db")))
+                return database.ExecuteScalar<long>(query, args);
         }
     }
 }

@@ -682,8 +682,9 @@ namespace Welbeza.Mobile.ORD.ViewModels
             StreetName = "";
             DoorNumber = "";
             CityName = "";
-            PhoneNumberFirst = "";
-            PhoneNumberSecond = "";
+            // No number is null, as GetStop gives it; the database leaves a missing number unset.
+            PhoneNumberFirst = null;
+            PhoneNumberSecond = null;
             AppointmentStartTime = DateTime.MinValue;
             AppointmentFinishTime = DateTime.MinValue;
             PlannedStartTime = DateTime.MinValue;

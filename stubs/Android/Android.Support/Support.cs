@@ -159,10 +159,10 @@ namespace Android.Support.V4.View
             }
         }
 
-        internal override IEnumerable<Android.Views.View> Shown()
+        internal override IEnumerable<Android.Views.View> ShownChildren()
         {
             var page = GetChildAt(currentItem);
-            return page == null ? new Android.Views.View[0] : page.Shown();
+            return page == null ? new Android.Views.View[0] : new[] { page };
         }
     }
 }

@@ -82,23 +82,20 @@ namespace Android.Host
             }
         }
 
-        private static void Write(StringBuilder text, View root, string indent)
+        private static void Write(StringBuilder text, View view, string indent)
         {
-            foreach (var view in root.Shown())
+            if (view.Visibility != ViewStates.Visible)
+                return;
+            var line = Describe(view);
+            if (line != null)
+                text.AppendLine(indent + line);
+            var list = view as ListView;
+            var rows = 0;
+            foreach (var child in view.ShownChildren())
             {
-                var line = Describe(view);
-                if (line != null)
-                    text.AppendLine(indent + line);
-                var list = view as ListView;
                 if (list != null)
-                {
-                    for (int i = 0; i < list.ChildCount; i++)
-                    {
-                        text.AppendLine(indent + "  row " + i + ":");
-                        Write(text, list.GetChildAt(i), indent + "    ");
-                    }
-                    return;
-                }
+                    text.AppendLine(indent + "  row " + rows++ + ":");
+                Write(text, child, list != null ? indent + "    " : indent);
             }
         }
 

@@ -1,6 +1,7 @@
 // Stand-in for Android.Views: the view tree of the phone stand-in.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
@@ -123,10 +124,20 @@ namespace Android.Views
         }
 
         /// <summary>The views of this tree that are shown, this one first.</summary>
-        internal virtual IEnumerable<View> Shown()
+        internal IEnumerable<View> Shown()
         {
-            if (Visibility == ViewStates.Visible)
-                yield return this;
+            if (Visibility != ViewStates.Visible)
+                yield break;
+            yield return this;
+            foreach (var child in ShownChildren())
+                foreach (var view in child.Shown())
+                    yield return view;
+        }
+
+        /// <summary>The children that are on the screen when this view is.</summary>
+        internal virtual IEnumerable<View> ShownChildren()
+        {
+            yield break;
         }
     }
 
@@ -187,14 +198,9 @@ namespace Android.Views
             return found;
         }
 
-        internal override IEnumerable<View> Shown()
+        internal override IEnumerable<View> ShownChildren()
         {
-            if (Visibility != ViewStates.Visible)
-                yield break;
-            yield return this;
-            foreach (var child in children)
-                foreach (var view in child.Shown())
-                    yield return view;
+            return children.Where(c => c.Visibility == ViewStates.Visible);
         }
     }
 
