@@ -26,7 +26,7 @@ namespace Android.App
         {
         }
 
-        public static new Android.Content.Context Context
+        public static Android.Content.Context Context
         {
             get { return current; }
         }
