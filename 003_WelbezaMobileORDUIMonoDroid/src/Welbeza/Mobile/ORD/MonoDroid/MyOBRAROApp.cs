@@ -44,6 +44,8 @@ namespace Welbeza.Mobile.ORD.MonoDroid
             // --------------------------------------------------------------------
 
             ServiceLocator.Translation = new TranslationAdapter();
+            // The server communication for the stored mode, which Main needs before its first resume.
+            Reinitialize();
             // Subscribed once per app instance, since both constructors call Init.
             AppDomain.CurrentDomain.UnhandledException += OnCurrentDomainUnhandledException;
         }
