@@ -100,6 +100,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
             // The app is reinitialised on every resume, and Context points back at this instance.
             Welbeza.Mobile.ORD.MonoDroid.MyOBRAROApp.ReinitializeApplication();
             Context = this;
+            StartLocationService();
 
             OnConnectivityChanged();
             // The receivers stay enabled only while Main is alive and are disabled again in
@@ -189,6 +190,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
                                     appState.SessionInfo = sessionInfo;
                                     appState.LoggedIn = true;
+                                    StartLocationService();
                                     Toast.MakeText(this, Resources.GetString(Resource.String.LoginSuccess), ToastLength.Long).Show();
                                 }
                             }, ORDServiceLocator.AppState.IgnoreSSLErrors, false);

@@ -16,8 +16,8 @@ namespace Android.Host
         private static int outsideShown;
 
         /// <summary>
-        /// The top activity's shown views, then the dialogs over it, then the toasts and outside
-        /// intents that came since the last read.
+        /// The top activity's shown views, then the dialogs over it, the status bar's location
+        /// icon, then the toasts and outside intents that came since the last read.
         /// </summary>
         public static string Read()
         {
@@ -46,6 +46,8 @@ namespace Android.Host
                     foreach (var button in alert.Buttons)
                         text.AppendLine("[" + ((DialogButtonType)button.Key).ToString().ToLowerInvariant() + "] (" + button.Value.Text + ")");
                 }
+                if (Phone.Locations.Count > 0)
+                    text.AppendLine("== status bar: location in use");
                 lock (Phone.Toasts)
                 {
                     foreach (var toast in Phone.Toasts.Skip(toastsShown))
