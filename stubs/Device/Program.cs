@@ -1,5 +1,6 @@
 // The start: does the host's part for the app on the phone stand-in. It boots the app on a data
-// folder, then reads commands from standard input and prints the screen after each.
+// folder, then reads commands from standard input and prints the command and the screen after
+// each, the screen ending with an empty line.
 using System;
 using System.Globalization;
 using System.IO;
@@ -19,7 +20,7 @@ namespace Device
             Console.WriteLine(Help);
             Phone.Boot(dataFolder, typeof(Welbeza.Mobile.ORD.UI.MonoDroid.UI.Main).Assembly);
             Phone.WaitIdle();
-            Console.Write(Screen.Read());
+            Console.WriteLine(Screen.Read());
 
             string line;
             while ((line = Console.ReadLine()) != null)
@@ -39,7 +40,7 @@ namespace Device
                     Console.WriteLine("! " + (e.InnerException ?? e).Message);
                 }
                 Phone.WaitIdle();
-                Console.Write(Screen.Read());
+                Console.WriteLine(Screen.Read());
                 if (Phone.Activities.Closed)
                     break;
             }

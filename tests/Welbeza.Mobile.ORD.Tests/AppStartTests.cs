@@ -11,7 +11,7 @@ namespace Welbeza.Mobile.ORD.Tests
 
             Assert.StartsWith("== SettingsActivity", screens[0]);
             Assert.Contains("[SettingsServerText]", screens[0]);
-            Assert.StartsWith("tap SettingsSaveButton\n== LoginActivity", screens[1]);
+            Assert.StartsWith("> tap SettingsSaveButton\n== LoginActivity", screens[1]);
             Assert.Contains("[buttonDemo] (Demo)", screens[1]);
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
 using Android.Host;
 using Xunit;
 
@@ -48,26 +49,70 @@ namespace Welbeza.Mobile.ORD.Tests
 
         public static List<string> Run(string dataFolder, IEnumerable<string> commands)
         {
-            var start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Device.dll") + "\" \"" + dataFolder + "\"")
+            using (var session = new Session(dataFolder))
+                return new[] { session.First }.Concat(commands.Select(session.Send)).ToList();
+        }
+
+        /// <summary>
+        /// The start program running on a data folder: each command sent gives the screen after it.
+        /// </summary>
+        public sealed class Session : IDisposable
+        {
+            private readonly Process process;
+
+            public Session(string dataFolder)
             {
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                UseShellExecute = false
-            };
-            using (var process = Process.Start(start))
-            {
+                var start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Device.dll") + "\" \"" + dataFolder + "\"")
+                {
+                    RedirectStandardInput = true,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                    UseShellExecute = false
+                };
+                process = Process.Start(start);
                 process.ErrorDataReceived += (s, e) => { };
                 process.BeginErrorReadLine();
-                foreach (var command in commands)
-                    process.StandardInput.WriteLine(command);
-                process.StandardInput.Close();
-                var output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(120000), "The start program did not end.");
-                var screens = output.Split(new[] { "\n> " }, StringSplitOptions.None).ToList();
-                screens[0] = screens[0].Substring(screens[0].IndexOf("\n==", StringComparison.Ordinal) + 1);
-                return screens;
+                string line;
+                while ((line = process.StandardOutput.ReadLine()) != null && !line.StartsWith("=="))
+                {
+                }
+                First = line + "\n" + ReadScreen();
             }
+
+            /// <summary>The screen at start.</summary>
+            public string First { get; private set; }
+
+            /// <summary>The command's echo and the screen after it.</summary>
+            public string Send(string command)
+            {
+                process.StandardInput.WriteLine(command);
+                return ReadScreen();
+            }
+
+            private string ReadScreen()
+            {
+                var screen = new StringBuilder();
+                string line;
+                while ((line = process.StandardOutput.ReadLine()) != null && line.Length > 0)
+                    screen.Append(line).Append('\n');
+                return screen.ToString();
+            }
+
+            public void Dispose()
+            {
+                process.StandardInput.Close();
+                process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(120000), "The start program did not end.");
+                process.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Runs the sign-in commands, then the others, and gives the screens after the others.
+        /// </summary>
+        public static List<string> After(string[] signIn, string dataFolder, params string[] commands)
+        {
+            return Run(dataFolder, signIn.Concat(commands)).Skip(signIn.Length + 1).ToList();
         }
 
         /// <summary>A number the app saved in the data folder's ORD.db.</summary>

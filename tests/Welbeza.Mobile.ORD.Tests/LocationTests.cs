@@ -8,18 +8,13 @@ namespace Welbeza.Mobile.ORD.Tests
     /// </summary>
     public class LocationTests
     {
-        private static System.Collections.Generic.List<string> AfterSignIn(string folder, params string[] commands)
-        {
-            return Device.Run(folder, Server.SignIn.Concat(commands)).Skip(Server.SignIn.Length + 1).ToList();
-        }
-
         [Fact]
         public void PositionFixesAreSavedWhileSignedIn()
         {
             using (new Server())
             {
                 var folder = Device.NewDataFolder();
-                AfterSignIn(folder, "geo 52.1 4.3", "geo 52.2 4.4");
+                Device.After(Server.SignIn, folder, "geo 52.1 4.3", "geo 52.2 4.4");
 
                 Assert.Equal(1, Device.Saved(folder, "select count(*) from LocationInfo where Latitude = 52.2 and Longitude = 4.4 and Comment = 'ACME 1001'"));
             }
@@ -31,7 +26,7 @@ namespace Welbeza.Mobile.ORD.Tests
             using (var server = new Server())
             {
                 var folder = Device.NewDataFolder();
-                AfterSignIn(folder, "geo 52.1 4.3", "geo 52.2 4.4", "wait 6");
+                Device.After(Server.SignIn, folder, "geo 52.1 4.3", "geo 52.2 4.4", "wait 6");
 
                 Assert.Contains("gpsupdates from resource 21: 52.2 4.4 at ", server.Log);
                 Assert.DoesNotContain("52.1 4.3", server.Log);
@@ -44,7 +39,7 @@ namespace Welbeza.Mobile.ORD.Tests
         {
             using (new Server())
             {
-                var s = AfterSignIn(Device.NewDataFolder(), "menu 3", "button positive");
+                var s = Device.After(Server.SignIn, Device.NewDataFolder(), "menu 3", "button positive");
 
                 Assert.Contains("== status bar: location in use", s[0]);
                 Assert.Contains("== LoginActivity", s[1]);
@@ -57,7 +52,7 @@ namespace Welbeza.Mobile.ORD.Tests
         {
             using (new Server())
             {
-                var s = AfterSignIn(Device.NewDataFolder(), "network off", "network on", "item List 1", "network off");
+                var s = Device.After(Server.SignIn, Device.NewDataFolder(), "network off", "network on", "item List 1", "network off");
 
                 Assert.Contains("[toolbar_settings] <offline_yellow_48>", s[0]);
                 Assert.Contains("[toolbar_settings] <online_green_48>", s[1]);

@@ -8,16 +8,11 @@ namespace Welbeza.Mobile.ORD.Tests
     /// </summary>
     public class MainMenuTests
     {
-        private static System.Collections.Generic.List<string> AfterDemoSignIn(string folder, params string[] commands)
-        {
-            return Device.Run(folder, Device.DemoSignIn.Concat(commands)).Skip(Device.DemoSignIn.Length + 1).ToList();
-        }
-
         [Fact]
         public void AMessageIsKeptAndTheFormCleared()
         {
             var folder = Device.NewDataFolder();
-            var s = AfterDemoSignIn(folder, "page 1", "tap btnSendMessage", "button neutral",
+            var s = Device.After(Device.DemoSignIn, folder, "page 1", "tap btnSendMessage", "button neutral",
                 "type txtTitle Late", "type txtMessage Traffic jam", "tap btnSendMessage");
 
             Assert.Contains("== dialog: Error\nFill in all fields.", s[1]);
@@ -29,7 +24,7 @@ namespace Welbeza.Mobile.ORD.Tests
         [Fact]
         public void TheSettingsItemOpensTheSettings()
         {
-            var s = AfterDemoSignIn(Device.NewDataFolder(), "menu 1");
+            var s = Device.After(Device.DemoSignIn, Device.NewDataFolder(), "menu 1");
 
             Assert.Contains("menu 1: Settings\nmenu 2: About\nmenu 3: Logout\nmenu 4: Exit\n== SettingsActivity", s[0]);
         }
@@ -37,7 +32,7 @@ namespace Welbeza.Mobile.ORD.Tests
         [Fact]
         public void AboutShowsTheVersionAndItsHotlineOpensTheNumber()
         {
-            var s = AfterDemoSignIn(Device.NewDataFolder(), "menu 2", "tap secondContactNumberButton");
+            var s = Device.After(Device.DemoSignIn, Device.NewDataFolder(), "menu 2", "tap secondContactNumberButton");
 
             Assert.Contains("== dialog: Driver app Version 1.0", s[0]);
             Assert.Contains("== started: android.intent.action.VIEW tel:", s[1]);
@@ -47,7 +42,7 @@ namespace Welbeza.Mobile.ORD.Tests
         [Fact]
         public void LogoutAsksThenShowsTheLoginAndANewSignInListsTheTrips()
         {
-            var s = AfterDemoSignIn(Device.NewDataFolder(), "menu 3", "button positive", "tap buttonDemo");
+            var s = Device.After(Device.DemoSignIn, Device.NewDataFolder(), "menu 3", "button positive", "tap buttonDemo");
 
             Assert.Contains("== dialog: Log out?", s[0]);
             Assert.Contains("== LoginActivity", s[1]);
@@ -58,7 +53,7 @@ namespace Welbeza.Mobile.ORD.Tests
         [Fact]
         public void ExitClosesTheApp()
         {
-            var s = AfterDemoSignIn(Device.NewDataFolder(), "menu 4");
+            var s = Device.After(Device.DemoSignIn, Device.NewDataFolder(), "menu 4");
 
             Assert.Contains("== (the app is closed)", s[0]);
         }

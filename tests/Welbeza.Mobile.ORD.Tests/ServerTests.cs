@@ -11,11 +11,6 @@ namespace Welbeza.Mobile.ORD.Tests
     {
         private const int Goes = 3350789, Started = 1;
 
-        private static System.Collections.Generic.List<string> AfterSignIn(string folder, params string[] commands)
-        {
-            return Device.Run(folder, Server.SignIn.Concat(commands)).Skip(Server.SignIn.Length + 1).ToList();
-        }
-
         [Fact]
         public void SignInChecksTheFieldsTheCertificateAndThePassword()
         {
@@ -47,7 +42,7 @@ namespace Welbeza.Mobile.ORD.Tests
             using (var server = new Server())
             {
                 var folder = Device.NewDataFolder();
-                AfterSignIn(folder);
+                Device.After(Server.SignIn, folder);
 
                 var s = Device.Run(folder, "button positive", "button positive");
 
@@ -63,7 +58,7 @@ namespace Welbeza.Mobile.ORD.Tests
             using (var server = new Server())
             {
                 var folder = Device.NewDataFolder();
-                var s = AfterSignIn(folder, "tap StatusButton 1", "item List 1", "item liststop 0", "tap statusButton", "button positive", "back", "tap ImageViewRefresh");
+                var s = Device.After(Server.SignIn, folder, "tap StatusButton 1", "item List 1", "item liststop 0", "tap statusButton", "button positive", "back", "tap ImageViewRefresh");
 
                 Assert.Contains("ApplyData sync for resource 21: 1 stops applied", server.Log);
                 Assert.Equal(Started, Device.Saved(folder, "select Status from StopInfo where IdStop = ?", Goes));
@@ -79,7 +74,7 @@ namespace Welbeza.Mobile.ORD.Tests
             using (var server = new Server())
             {
                 var folder = Device.NewDataFolder();
-                AfterSignIn(folder, "page 1", "type txtTitle Late", "type txtMessage Traffic jam", "tap btnSendMessage");
+                Device.After(Server.SignIn, folder, "page 1", "type txtTitle Late", "type txtMessage Traffic jam", "tap btnSendMessage");
 
                 Assert.Contains("message from resource 21: Late: Traffic jam", server.Log);
                 Assert.Equal(0, Device.Saved(folder, "select count(*) from MessageInfo"));
@@ -89,20 +84,25 @@ namespace Welbeza.Mobile.ORD.Tests
         [Fact]
         public void AnUnknownSessionSignsInAgainWithoutAsking()
         {
-            var folder = Device.NewDataFolder();
-            using (new Server())
-                AfterSignIn(folder);
-
-            using (var restarted = new Server())
+            using (var session = new Device.Session(Device.NewDataFolder()))
             {
-                var s = Device.Run(folder, "button positive", "button positive");
+                using (new Server())
+                    foreach (var command in Server.SignIn)
+                        session.Send(command);
 
-                var log = restarted.Log;
-                var unknown = log.IndexOf("ApplyData sync: unknown session");
-                Assert.True(unknown >= 0, log);
-                Assert.True(log.IndexOf("ApplyData sync for resource 21", unknown) > unknown, log);
-                Assert.DoesNotContain("LoginActivity", string.Concat(s));
-                Assert.Contains("[TripName] Trip 1", s[2]);
+                using (var restarted = new Server())
+                {
+                    var refreshed = session.Send("tap toolbar_settings");
+
+                    var log = restarted.Log;
+                    var unknown = log.IndexOf("ApplyData sync: unknown session");
+                    Assert.True(unknown >= 0, log);
+                    Assert.True(log.IndexOf("ValidateUser ACME 1001: session", unknown) > unknown, log);
+                    Assert.True(log.IndexOf("ApplyData sync for resource 21", unknown) > unknown, log);
+                    Assert.Contains("== Main", refreshed);
+                    Assert.DoesNotContain("== dialog", refreshed);
+                    Assert.Contains("[TripName] Trip 1", refreshed);
+                }
             }
         }
 
@@ -112,7 +112,7 @@ namespace Welbeza.Mobile.ORD.Tests
             using (var server = new Server())
             {
                 var folder = Device.NewDataFolder();
-                var s = AfterSignIn(folder, "network off", "tap toolbar_settings", "page 1", "type txtTitle Late", "type txtMessage Traffic jam", "tap btnSendMessage");
+                var s = Device.After(Server.SignIn, folder, "network off", "tap toolbar_settings", "page 1", "type txtTitle Late", "type txtMessage Traffic jam", "tap btnSendMessage");
 
                 Assert.Contains("[toolbar_settings] <offline_yellow_48>", s[0]);
                 Assert.Contains("[TripName] Trip 1", s[1]);

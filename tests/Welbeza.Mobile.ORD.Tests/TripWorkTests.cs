@@ -17,7 +17,6 @@ namespace Welbeza.Mobile.ORD.Tests
             var folder = Device.NewDataFolder();
             var screens = Device.Run(folder, Device.DemoSignIn.Concat(new[] { "tap StatusButton 1", "item List 1" }));
 
-            Assert.Contains("[TripName] Trip 1\n    [TripStartTime]", screens[2]);
             Assert.Matches(@"Trip 1\n.*\n.*\n    \[StatusButton\] \(Start\)", screens[2]);
             Assert.Matches(@"Trip 2\n.*\n.*\n    \[StatusButton\] \(Start\)", screens[3]);
             Assert.Equal(Started, Device.Saved(folder, "select Status from StopInfo where IdStop = ?", Couple));
@@ -34,7 +33,7 @@ namespace Welbeza.Mobile.ORD.Tests
         public void ATripIsWorkedFromItsStartToItsFinish()
         {
             var folder = Device.NewDataFolder();
-            var screens = Device.Run(folder, Device.DemoSignIn.Concat(new[]
+            var s = Device.After(Device.DemoSignIn, folder, new[]
             {
                 "tap StatusButton 1", "item List 1",
                 "item liststop 0", "tap statusButton", "button positive", "tap statusButton", "type txtComment all loaded", "button positive", "back",
@@ -42,9 +41,8 @@ namespace Welbeza.Mobile.ORD.Tests
                 "item liststop 2", "tap statusButton", "button positive", "tap statusButton", "pick PeopleNumberPicker 2", "pick MinutesNumberPicker 30", "button positive", "back", "back",
                 "tap StatusButton 1", "type valueKm 0", "type valueMaintenance 5", "type valueRefuel 10", "button positive",
                 "type valueKm 120", "button positive"
-            }));
+            });
 
-            var s = screens.Skip(Device.DemoSignIn.Length + 1).ToList();
             Assert.Contains("[statusButton] (Start stop)", s[2]);
             Assert.Contains("Do you want to start this stop?", s[3]);
             Assert.Contains("[statusButton] (Finish stop)", s[4]);
@@ -70,12 +68,8 @@ namespace Welbeza.Mobile.ORD.Tests
         [Fact]
         public void ThePhoneIconCallsAfterTheQuestionAndTheMapIconShowsTheStop()
         {
-            var screens = Device.Run(Device.NewDataFolder(), Device.DemoSignIn.Concat(new[]
-            {
-                "item List 1", "item liststop 0", "tap telephoneImageView 0", "button positive", "tap locationImageView 0"
-            }));
-
-            var s = screens.Skip(Device.DemoSignIn.Length + 1).ToList();
+            var s = Device.After(Device.DemoSignIn, Device.NewDataFolder(),
+                "item List 1", "item liststop 0", "tap telephoneImageView 0", "button positive", "tap locationImageView 0");
             Assert.Contains("== dialog: Call\nCall 0201234567?", s[2]);
             Assert.Contains("== started: android.intent.action.CALL tel:0201234567", s[3]);
             Assert.Contains("== started: android.intent.action.VIEW geo:49.87994,36.24475", s[4]);

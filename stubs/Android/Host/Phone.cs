@@ -51,6 +51,7 @@ namespace Android.Host
             AppFolder = app == null ? AppContext.BaseDirectory : Path.GetDirectoryName(app.Location);
 
             MainLooper = Looper.StartMain();
+            NetworkRequests.Follow(MainLooper);
             RunOnMain(() =>
             {
                 var type = app?.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<Android.App.ApplicationAttribute>() != null);
@@ -107,7 +108,7 @@ namespace Android.Host
         /// Waits until the main thread has nothing left to run and nothing arrived for a short
         /// while, so work that background threads post back is included.
         /// </summary>
-        public static void WaitIdle(int quietMilliseconds = 700, int timeoutMilliseconds = 60000)
+        public static void WaitIdle(int quietMilliseconds = 1000, int timeoutMilliseconds = 60000)
         {
             var end = DateTime.UtcNow.AddMilliseconds(timeoutMilliseconds);
             while (DateTime.UtcNow < end && MainLooper.IdleFor < TimeSpan.FromMilliseconds(quietMilliseconds))

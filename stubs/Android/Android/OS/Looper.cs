@@ -17,11 +17,27 @@ namespace Android.OS
 
         private DateTime lastActivity = DateTime.UtcNow;
         private bool running;
+        private int pending;
 
-        /// <summary>How long the main thread has had nothing to run.</summary>
+        /// <summary>
+        /// How long the main thread has had nothing to run and no operation it waits for (an
+        /// asynchronous call started on it, a network request) has been open.
+        /// </summary>
         internal TimeSpan IdleFor
         {
-            get { return running || queue.Count > 0 ? TimeSpan.Zero : DateTime.UtcNow - lastActivity; }
+            get { return running || queue.Count > 0 || pending > 0 ? TimeSpan.Zero : DateTime.UtcNow - lastActivity; }
+        }
+
+        internal void OperationStarted()
+        {
+            Interlocked.Increment(ref pending);
+            lastActivity = DateTime.UtcNow;
+        }
+
+        internal void OperationCompleted()
+        {
+            lastActivity = DateTime.UtcNow;
+            Interlocked.Decrement(ref pending);
         }
 
         internal bool IsCurrentThread
@@ -83,6 +99,16 @@ namespace Android.OS
             public override void Send(SendOrPostCallback d, object state)
             {
                 Android.Host.Phone.RunOnMain(() => d(state));
+            }
+
+            public override void OperationStarted()
+            {
+                looper.OperationStarted();
+            }
+
+            public override void OperationCompleted()
+            {
+                looper.OperationCompleted();
             }
 
             public override SynchronizationContext CreateCopy()
