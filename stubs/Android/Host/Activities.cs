@@ -26,11 +26,6 @@ namespace Android.Host
             get { return stack.Count == 0 ? null : stack[stack.Count - 1].Activity; }
         }
 
-        public IEnumerable<Activity> All
-        {
-            get { return stack.Select(r => r.Activity); }
-        }
-
         /// <summary>True once the last activity has finished.</summary>
         public bool Closed { get; private set; }
 
@@ -78,7 +73,6 @@ namespace Android.Host
                     Resume(top);
                 }
                 activity.OnStop();
-                activity.IsDestroyed = true;
                 activity.OnDestroy();
                 if (stack.Count == 0)
                 {

@@ -32,7 +32,6 @@ namespace Android.App
 
         public bool IsFinishing { get; internal set; }
         internal bool IsResumed { get; set; }
-        internal bool IsDestroyed { get; set; }
         internal Result ResultCode { get; private set; } = Result.Canceled;
 
         /// <summary>The view set by SetContentView.</summary>

@@ -10,7 +10,6 @@ namespace Android.App
     [AttributeUsage(AttributeTargets.Class)]
     public class ServiceAttribute : Attribute
     {
-        public bool Exported { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -22,7 +21,6 @@ namespace Android.App
         }
 
         public string[] Actions { get; private set; }
-        public string[] Categories { get; set; }
     }
 
     public enum StartCommandResult

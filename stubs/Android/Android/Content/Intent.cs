@@ -72,7 +72,5 @@ namespace Android.Content
     [AttributeUsage(AttributeTargets.Class)]
     public class BroadcastReceiverAttribute : Attribute
     {
-        public bool Enabled { get; set; } = true;
-        public bool Exported { get; set; }
     }
 }

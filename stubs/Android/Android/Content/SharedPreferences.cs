@@ -14,7 +14,6 @@ namespace Android.Content
         long GetLong(string key, long defValue);
         bool GetBoolean(string key, bool defValue);
         string GetString(string key, string defValue);
-        bool Contains(string key);
         ISharedPreferencesEditor Edit();
     }
 
@@ -25,9 +24,7 @@ namespace Android.Content
         ISharedPreferencesEditor PutBoolean(string key, bool value);
         ISharedPreferencesEditor PutString(string key, string value);
         ISharedPreferencesEditor Remove(string key);
-        ISharedPreferencesEditor Clear();
         bool Commit();
-        void Apply();
     }
 
     internal class SharedPreferences : Java.Lang.Object, ISharedPreferences
@@ -86,11 +83,6 @@ namespace Android.Content
             return Value(key) ?? defValue;
         }
 
-        public bool Contains(string key)
-        {
-            return Read().ContainsKey(key);
-        }
-
         public ISharedPreferencesEditor Edit()
         {
             return new Editor(this);
@@ -142,12 +134,6 @@ namespace Android.Content
                 return this;
             }
 
-            public ISharedPreferencesEditor Clear()
-            {
-                changes.Add(map => map.Clear());
-                return this;
-            }
-
             public bool Commit()
             {
                 lock (fileLock)
@@ -160,11 +146,6 @@ namespace Android.Content
                     new XDocument(new XElement("map", map.Values)).Save(preferences.path);
                 }
                 return true;
-            }
-
-            public void Apply()
-            {
-                Commit();
             }
         }
     }

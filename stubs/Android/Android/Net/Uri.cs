@@ -15,11 +15,6 @@ namespace Android.Net
             return new Uri(uriString);
         }
 
-        public string Scheme
-        {
-            get { var colon = text.IndexOf(':'); return colon < 0 ? null : text.Substring(0, colon); }
-        }
-
         public override string ToString()
         {
             return text;

@@ -1,4 +1,4 @@
-// Stand-in for Android.OS: the looper, handler, bundle, build and clock of the phone stand-in.
+// Stand-in for Android.OS: the main looper of the phone stand-in.
 using System;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -9,11 +9,6 @@ namespace Android.OS
     {
         private readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         private Thread thread;
-
-        public static Looper MainLooper
-        {
-            get { return Android.Host.Phone.MainLooper; }
-        }
 
         private DateTime lastActivity = DateTime.UtcNow;
         private bool running;
@@ -115,22 +110,6 @@ namespace Android.OS
             {
                 return this;
             }
-        }
-    }
-
-    public class Handler : Java.Lang.Object
-    {
-        private readonly Looper looper;
-
-        public Handler(Looper looper)
-        {
-            this.looper = looper;
-        }
-
-        public bool Post(Action action)
-        {
-            looper.Post(action);
-            return true;
         }
     }
 }
