@@ -49,7 +49,7 @@ namespace Welbeza.Mobile.ORD
                             resourceId = -1;
                             success = false;
 
-                            errorMessage = ServiceLocator.Translation.GetString(context, string.Format("AttributeNotReceived", "Resource Id"), "Default");
+                            errorMessage = string.Format(ServiceLocator.Translation.GetString(context, "AttributeNotReceived", "Default"), "Resource Id");
                         }
                     }
                     // Marks the app as logged in only when session info is present, so a failed
@@ -161,7 +161,11 @@ namespace Welbeza.Mobile.ORD
                     // Adds a random delay of 0 to 599 ms so the mock answers with some latency.
                     Thread.Sleep(new Random().Next(600));
                     
-                    if (newDataEvent != null)
+                    if (newDataEvent == null)
+                    {
+                        ServiceLocator.DispatchOnUIThread.Invoke(context, () => ServiceLocator.ProgressReport.HideProgress(token));
+                    }
+                    else
                     {
                         ServiceLocator.DispatchOnUIThread.Invoke(context, () =>
                         {

@@ -83,12 +83,12 @@ namespace Welbeza.Mobile.ORD
 
                                                     if (sessionInfo.Attribute("resource-id") == null)
                                                     {
-                                                        throw new Exception(ServiceLocator.Translation.GetString(context, String.Format("AttributeNotReceived", "Resource Id")));
+                                                        throw new Exception(String.Format(ServiceLocator.Translation.GetString(context, "AttributeNotReceived"), "Resource Id"));
                                                     }
 
                                                     if (sessionInfo.Attribute("user-id") == null)
                                                     {
-                                                        throw new Exception(ServiceLocator.Translation.GetString(context, String.Format("AttributeNotReceived", "User Id")));
+                                                        throw new Exception(String.Format(ServiceLocator.Translation.GetString(context, "AttributeNotReceived"), "User Id"));
                                                     }
 
                                                     // Both ids must parse as Int64 for success; an
@@ -272,7 +272,7 @@ namespace Welbeza.Mobile.ORD
                                                 ORDServiceLocator.AppState.UserName,
                                                 ORDServiceLocator.AppState.EncryptedPassword,
                                                 ORDServiceLocator.AppState.Domain,
-                                                ORDServiceLocator.AppState.Domain, true,
+                                                ORDServiceLocator.AppState.Environment, true,
                                                 (success, err, userFullName, resId, sessionInfo) =>
                                                 {
                                                     if (success)
@@ -417,21 +417,20 @@ namespace Welbeza.Mobile.ORD
 
         private IWebServiceInvoker GetInvoker(object context, string domain, string environment, string progressTitle)
         {
-            if (endpointAddress == null)
+            var dom = domain;
+            if ((dom == null) || dom.Equals(""))
             {
-                var dom = domain;
-                if ((dom == null) || dom.Equals(""))
-                {
-                    // An empty or null domain is replaced so the formatted URI is still well
-                    // formed; the call then fails at the network level instead of at address
-                    // construction.
-                    dom = "dummy.org"; // Non-existent domain
-                }
-                // The endpoint is built once and cached for the lifetime of this instance, so
-                // later calls with a different domain or environment still reuse the first
-                // address. URIString is a format string taking the domain as {0} and the
-                // environment as {1}.
-                endpointAddress = new EndpointAddress(string.Format(URIString, dom, environment));
+                // An empty or null domain is replaced so the formatted URI is still well
+                // formed; the call then fails at the network level instead of at address
+                // construction.
+                dom = "dummy.org"; // Non-existent domain
+            }
+            // The endpoint is cached and built again when the domain or environment changes.
+            // URIString is a format string taking the domain as {0} and the environment as {1}.
+            var address = string.Format(URIString, dom, environment);
+            if (endpointAddress == null || endpointAddress.Uri.OriginalString != address)
+            {
+                endpointAddress = new EndpointAddress(address);
             }
 
             return ORDServiceLocator.WebServiceInvokerFactory.CreateWebServiceInvoker(context, endpointAddress, progressTitle);

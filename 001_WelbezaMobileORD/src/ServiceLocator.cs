@@ -12,6 +12,7 @@ using System.Xml;
 using System.Xml.Linq;
 using Welbeza.Mobile.Generic;
 using System.Security.Authentication;
+using System.Security.Cryptography;
 using Android.OS;
 
 namespace Welbeza.Mobile.ORD
@@ -25,6 +26,9 @@ namespace Welbeza.Mobile.ORD
         }
 
         private string sslError = null;
+        // The certificate the user accepted after its warning; no other one passes with errors.
+        private static string acceptedCertificate;
+        private string offeredCertificate;
         private readonly object context;
         private readonly string domain;
         private readonly string progressTitle;
@@ -70,7 +74,7 @@ namespace Welbeza.Mobile.ORD
             {
                 if (ignoreSSLErrors)
                 {
-                    callback = (se, cert, chain, sslerror) => true;
+                    callback = (se, cert, chain, sslerror) => sslerror == SslPolicyErrors.None || cert.GetCertHashString(HashAlgorithmName.SHA256) == acceptedCertificate;
                 }
                 else
                 {
@@ -79,6 +83,7 @@ namespace Welbeza.Mobile.ORD
                            if (sslerror != SslPolicyErrors.None)
                            {
                                sslError = string.Format(ServiceLocator.Translation.GetString(this.context, "ServerCertificateIsNotValid", "Default"), domain, cert.Subject);
+                               offeredCertificate = cert.GetCertHashString(HashAlgorithmName.SHA256);
                            }
                            return sslerror == SslPolicyErrors.None;
                        };
@@ -120,6 +125,7 @@ namespace Welbeza.Mobile.ORD
                         ServiceLocator.Translation.GetString(context, "Yes", "Default"),
                         delegate()
                         {
+                            acceptedCertificate = offeredCertificate;
                             ORDServiceLocator.AppState.IgnoreSSLErrors = true;
                             InvokeDependingOnUI(true, false, invokeWebMethod);
                         },
@@ -137,6 +143,8 @@ namespace Welbeza.Mobile.ORD
             {
                 return;
             }
+            // The call is over, so its certificate callback goes.
+            ServicePointManager.ServerCertificateValidationCallback -= callback;
     
             String error = String.Empty;
              

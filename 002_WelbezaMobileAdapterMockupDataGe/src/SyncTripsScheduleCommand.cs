@@ -44,7 +44,7 @@ namespace Welbeza.Mobile.Adapter.Mockup.DataGenerator.Commands
 			amountNodeOrder = AddOrder (stopOrder, 3350796, "Order 4020_15ХВ-0176428", "Client 6", "Product 6", "Difficult access", "pickup").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 30, 10, 10, "kg", "kilograms");
 			AddStop (stops, 3350790, "Lunch break", "", "", "", "", "", DateTime.Now, DateTime.Now.AddMinutes (120), "mutable", 36.24475, 49.87994, "drive_through", "2", "10", "Commentary");
-			stopOrder = AddStop (stops, 815177, "Velsen, havenweg, Zuiderkade", "havenweg", "Zuiderkade", "3", "Velsen", "0207654321", DateTime.Now.AddHours (2.5), DateTime.Now.AddHours (1.7), "mutable", 32.60266, 46.65256, "stop", "3", "15", "More info").AddChild("orders");
+			stopOrder = AddStop (stops, 815177, "Velsen, havenweg, Zuiderkade", "havenweg", "Zuiderkade", "3", "Velsen", "0207654321", DateTime.Now.AddHours (1.7), DateTime.Now.AddHours (2.5), "mutable", 32.60266, 46.65256, "stop", "3", "15", "More info").AddChild("orders");
 			amountNodeOrder = AddOrder (stopOrder, 3350797, "Order 4020_15ХВ-0176428", "Client 1", "Product 1", "Difficult access", "deliver").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 13, 32, 32, "kg", "kilograms");
 			amountNodeOrder = AddOrder (stopOrder, 3350798, "Order 0918_15ХВ-0175255", "Client 2", "Product 2", "Restock trip", "deliver").AddChild("amount-units");
@@ -74,15 +74,15 @@ namespace Welbeza.Mobile.Adapter.Mockup.DataGenerator.Commands
 			stopOrder = AddStop (stops, 3350990, "Kastanjelaan 9, Goes, Molenweg", "Kastanjelaan 9, Goes", "Molenweg", "4", "Goes", "0207654321", DateTime.Now, DateTime.Now.AddMinutes (20), "mutable", 36.24475, 49.87994, "stop", "3", "10", "Additional info").AddChild("orders");
 			amountNodeOrder = AddOrder (stopOrder, 2171904, "Order 3074_15ХВ-0171917", "Client 1", "Product 1", "Restock trip", "pickup").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 30, 3, 3, "kg", "kilograms");
-			amountNodeOrder = AddOrder (stopOrder, 2171905, "Order 6418_15ХВ-0171913", "Client 2", "Product 2", "Visit between 9 and 12 AM", "pickup").AddChild("amount-units");
+			amountNodeOrder = AddOrder (stopOrder, 2171907, "Order 6418_15ХВ-0171913", "Client 2", "Product 2", "Visit between 9 and 12 AM", "pickup").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 30, 10, 8, "kg", "kilograms");
 			amountNodeOrder = AddOrder (stopOrder, 3350891, "Order 4370_15ХВ-0173430", "Client 3", "Product 3", "Difficult access", "pickup").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 30, 12, 12, "kg", "kilograms");
-			amountNodeOrder = AddOrder (stopOrder, 3350892, "Order 6003_15ХВ-0174332", "Client 4", "Product 4", "Comment", "pickup").AddChild("amount-units");
+			amountNodeOrder = AddOrder (stopOrder, 3350902, "Order 6003_15ХВ-0174332", "Client 4", "Product 4", "Comment", "pickup").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 30, 70, 70, "kg", "kilograms");
-			amountNodeOrder = AddOrder (stopOrder, 3350893, "Order 4953_15ХВ-0174971", "Client 4", "Product 5", "Visit between 9 and 12 AM", "pickup").AddChild("amount-units");
+			amountNodeOrder = AddOrder (stopOrder, 3350903, "Order 4953_15ХВ-0174971", "Client 4", "Product 5", "Visit between 9 and 12 AM", "pickup").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 30, 50, 50, "kg", "kilograms");
-			amountNodeOrder = AddOrder (stopOrder, 3350894, "Order 0918_15ХВ-0175255", "Client 5", "Product 6", "Restock trip", "pickup").AddChild("amount-units");
+			amountNodeOrder = AddOrder (stopOrder, 3350904, "Order 0918_15ХВ-0175255", "Client 5", "Product 6", "Restock trip", "pickup").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 30, 2, 2, "kg", "kilograms");
 			amountNodeOrder = AddOrder (stopOrder, 3350896, "Order 4020_15ХВ-0176428", "Client 6", "Product 7", "Difficult access", "pickup").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 30, 5, 5, "kg", "kilograms");
@@ -115,7 +115,7 @@ namespace Welbeza.Mobile.Adapter.Mockup.DataGenerator.Commands
 			amountNodeOrder = AddOrder (stopOrder, 2172002, "Order 6003_15ХВ-0174332", "Client 4", "Product 4", "Comment", "pickup").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 30, 45, 40, "kg", "kilograms");
 			AddStop (stops, 3350999, "Lunch break", "", "", "", "", "", DateTime.Now, DateTime.Now.AddMinutes (120), "mutable", 36.24475, 49.87994, "drive_through", "2", "10", "Commentary");
-			stopOrder = AddStop (stops, 3350945, "Velsen, havenweg, Zuiderkade", "havenweg", "Zuiderkade", "3", "Velsen", "0207654321", DateTime.Now.AddHours (2.5), DateTime.Now.AddHours (1.7), "mutable", 32.60266, 46.65256, "stop", "3", "15", "More info").AddChild("orders");
+			stopOrder = AddStop (stops, 3350945, "Velsen, havenweg, Zuiderkade", "havenweg", "Zuiderkade", "3", "Velsen", "0207654321", DateTime.Now.AddHours (1.7), DateTime.Now.AddHours (2.5), "mutable", 32.60266, 46.65256, "stop", "3", "15", "More info").AddChild("orders");
 			amountNodeOrder = AddOrder (stopOrder, 2172003, "Order 4020_15ХВ-0176428", "Client 1", "Product 1", "Difficult access", "deliver").AddChild("amount-units");
 			AddOrderAmount (amountNodeOrder, 13, 32, 32, "kg", "kilograms");
 			amountNodeOrder = AddOrder (stopOrder, 2172004, "Order 0918_15ХВ-0175255", "Client 2", "Product 2", "Restock trip", "deliver").AddChild("amount-units");

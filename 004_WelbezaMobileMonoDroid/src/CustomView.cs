@@ -71,7 +71,7 @@ namespace Welbeza.Mobile.MonoDroid
 
             if (emptyTextId != IdUnknown)
             {
-                AddEmptyListView(context, emptyTextId);
+                AddEmptyListView(context, emptyTextId, true);
             }
 	    }
 

@@ -34,7 +34,7 @@ namespace Welbeza.Mobile.MonoDroid
             if (progressToken == null)
                 return;
 
-            ((Android.App.ProgressDialog)(progressToken)).Hide();
+            ((Android.App.ProgressDialog)(progressToken)).Dismiss();
             ((Android.App.ProgressDialog)(progressToken)).Dispose();
             progressToken = null;
         }

@@ -41,9 +41,15 @@ namespace ORDServer
             app.Run();
         }
 
-        /// <summary>A new certificate for localhost at each start, signed by itself.</summary>
+        /// <summary>
+        /// The certificate for localhost, signed by itself: made at the first start and kept in
+        /// server.pfx beside the server, so that it stays the same across restarts.
+        /// </summary>
         private static X509Certificate2 SelfSignedCertificate()
         {
+            var file = Path.Combine(AppContext.BaseDirectory, "server.pfx");
+            if (File.Exists(file))
+                return X509CertificateLoader.LoadPkcs12FromFile(file, null);
             using (var key = RSA.Create(2048))
             {
                 var request = new CertificateRequest("CN=localhost", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
@@ -52,7 +58,8 @@ namespace ORDServer
                 names.AddIpAddress(IPAddress.Loopback);
                 request.CertificateExtensions.Add(names.Build());
                 var certificate = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1));
-                return X509CertificateLoader.LoadPkcs12(certificate.Export(X509ContentType.Pfx), null);
+                File.WriteAllBytes(file, certificate.Export(X509ContentType.Pfx));
+                return X509CertificateLoader.LoadPkcs12FromFile(file, null);
             }
         }
 

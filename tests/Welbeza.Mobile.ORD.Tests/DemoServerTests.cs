@@ -60,6 +60,17 @@ namespace Welbeza.Mobile.ORD.Tests
         }
 
         [Fact]
+        public void TheDemoSyncHidesItsProgressAlsoWithoutACallback()
+        {
+            var activity = new Activity();
+            Phone.RunOnMain(() => new ORDMockupServerCommunication().ApplyData(activity, 1, null, "sync"));
+            var progress = Phone.RunOnMain(() => Phone.Dialogs.OfType<ProgressDialog>().LastOrDefault());
+
+            Assert.NotNull(progress);
+            Assert.True(Phone.WaitUntil(() => !progress.IsShowing, 10000));
+        }
+
+        [Fact]
         public void AnOrderIsKeptOncePerActionKind()
         {
             var database = ORDServiceLocator.SQLiteDatabase;

@@ -1,4 +1,6 @@
 using System.Linq;
+using Android.Host;
+using Welbeza.Mobile.ORD.UI.MonoDroid.Services;
 using Xunit;
 
 namespace Welbeza.Mobile.ORD.Tests
@@ -31,6 +33,32 @@ namespace Welbeza.Mobile.ORD.Tests
                 Assert.Contains("gpsupdates from resource 21: 52.2 4.4 at ", server.Log);
                 Assert.DoesNotContain("52.1 4.3", server.Log);
                 Assert.Equal(0, Device.Saved(folder, "select count(*) from LocationInfo"));
+            }
+        }
+
+        [Fact]
+        public void ADisabledAlarmNoLongerFires()
+        {
+            Device.Boot();
+            var state = ORDServiceLocator.AppState;
+            state.LoggedIn = true;
+            state.ModeDemo = false;
+            state.OfflineUsage = false;
+            state.LastAttemptedGPSSync = System.DateTime.MinValue;
+            try
+            {
+                // The app armed the alarm when its receivers were enabled at start.
+                Phone.RunOnMain(() => LocationSyncBroadcastReceiver.TriggerServiceRestartAlarmReceiver());
+                Phone.RunOnMain(() => LocationSyncBroadcastReceiver.DisableRepeatingAlarm());
+                var fired = Phone.RunOnMain(() => Phone.Log.Count(line => line.Contains("no locations to be sent")));
+
+                Phone.Wait(state.GPSSyncInterval + 1);
+
+                Assert.Equal(fired, Phone.RunOnMain(() => Phone.Log.Count(line => line.Contains("no locations to be sent"))));
+            }
+            finally
+            {
+                state.LoggedIn = false;
             }
         }
 

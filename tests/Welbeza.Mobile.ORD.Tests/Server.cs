@@ -19,6 +19,9 @@ namespace Welbeza.Mobile.ORD.Tests
             "type editDriverNumber 1001", "type editDriverName Jan", "type editTruckName ab12", "tap buttonLogin", "button positive"
         };
 
+        /// <summary>The server's certificate, made at its first start.</summary>
+        public static readonly string CertificateFile = Path.Combine(AppContext.BaseDirectory, "server.pfx");
+
         private readonly Process process;
         private readonly StringBuilder log = new StringBuilder();
 

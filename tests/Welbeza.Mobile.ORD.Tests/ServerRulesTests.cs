@@ -2,9 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Net;
 using System.ServiceModel;
 using System.Xml.Linq;
+using Android.App;
+using Android.Host;
 using Welbeza.Mobile.Generic;
+using Welbeza.Mobile.ORD.DataServices;
 using Welbeza.Mobile.ORD.ViewModels;
 using Xunit;
 
@@ -45,15 +49,127 @@ namespace Welbeza.Mobile.ORD.Tests
             Assert.Equal("error The server could not be reached.", Reply(null, new CommunicationException("refused")));
             Assert.True(ORDServiceLocator.AppState.ServerConnectionErrorOnLastSync);
             ORDServiceLocator.AppState.ServerConnectionErrorOnLastSync = false;
+            Assert.Null(ServicePointManager.ServerCertificateValidationCallback);
+        }
+
+        /// <summary>Gives the address of each call and invokes nothing.</summary>
+        private class EndpointRecorder : IWebServiceInvokerFactory, IWebServiceInvoker
+        {
+            public readonly List<string> Addresses = new List<string>();
+
+            public IWebServiceInvoker CreateWebServiceInvoker(object context, EndpointAddress ed, string progressTitle)
+            {
+                Addresses.Add(ed.Uri.OriginalString);
+                return this;
+            }
+
+            public bool InvokeDependingOnUI(bool ignoreSSLErrors, bool invokeOnBackground, InvokeWebMethodEvent invokeWebMethod)
+            {
+                return false;
+            }
+
+            public void HandleReply(AsyncCompletedEventArgs returnArgs, RetrieveResultFromArgs retrieveResultFromArgs, HandleReplyEvent handleReply, HandleErrorEvent handleError, object errorContext)
+            {
+            }
+        }
+
+        [Fact]
+        public void EachCallGoesToTheServerAndEnvironmentItIsGiven()
+        {
+            var factory = ORDServiceLocator.WebServiceInvokerFactory;
+            var recorder = new EndpointRecorder();
+            ORDServiceLocator.WebServiceInvokerFactory = recorder;
+            try
+            {
+                var communication = new ORDServerCommunication { URIString = "https://{0}:8001/CAIS/ORDApp/{1}/SOAP11" };
+                foreach (var server in new[] { "one.example", "localhost" })
+                    Phone.RunOnMain(() => communication.ValidateVersion(new Activity(), server, "Test", false, (s, e) => { }));
+
+                Assert.Equal(new[] { "https://one.example:8001/CAIS/ORDApp/Test/SOAP11", "https://localhost:8001/CAIS/ORDApp/Test/SOAP11" }, recorder.Addresses);
+            }
+            finally
+            {
+                ORDServiceLocator.WebServiceInvokerFactory = factory;
+            }
         }
 
         private class UploadRecorder : ORDServerCommunication
         {
             public XElement Upload;
+            public OnNewData Reply;
 
             public override void ApplyData(object context, long resourceId, OnNewData newDataEvent, string dataType, List<XElement> parameters = null, bool allowedSilentLogOn = true)
             {
                 Upload = new XElement(dataType, parameters);
+                Reply = newDataEvent;
+            }
+
+            public override void ApplyDataOnBackground(object context, OnNewData newDataEvent, string dataType, List<XElement> parameters = null, bool allowedSilentLogOn = true)
+            {
+                ApplyData(context, -1, newDataEvent, dataType, parameters);
+            }
+        }
+
+        [Fact]
+        public void ASuccessfulUploadRemovesWhatItSentAndKeepsWhatCameMeanwhile()
+        {
+            var database = ORDServiceLocator.SQLiteDatabase;
+            var communication = ORDServiceLocator.ORDMobileServerCommunication;
+            var recorder = new UploadRecorder();
+            var success = XDocument.Parse("<response success=\"True\" />");
+            ORDServiceLocator.ORDMobileServerCommunication = recorder;
+            ORDServiceLocator.AppState.OfflineUsage = false;
+            try
+            {
+                database.SaveLocation(new LocationInfo { Id = 1, Latitude = 52.1, Time = new DateTime(2026, 1, 2, 8, 0, 0) });
+                new LocationDataService().SendGPSUpdates(null);
+                database.SaveLocation(new LocationInfo { Id = 1, Latitude = 52.2, Time = new DateTime(2026, 1, 2, 8, 1, 0) });
+                recorder.Reply(success);
+                Assert.Equal(52.2, database.GetLocation().Latitude);
+
+                database.SaveMessage(new MessageInfo { Title = "Late", CreatedDate = new DateTime(2026, 1, 2, 8, 0, 0) });
+                new MessagesDataService().SendMessage(null);
+                Assert.Equal("Late", (string)recorder.Upload.Element("message").Attribute("title"));
+                database.SaveMessage(new MessageInfo { Title = "Later", CreatedDate = new DateTime(2026, 1, 2, 8, 1, 0) });
+                recorder.Reply(success);
+                Assert.Equal(new[] { "Later" }, database.Table<MessageInfo>().ToList().Select(m => m.Title));
+            }
+            finally
+            {
+                ORDServiceLocator.ORDMobileServerCommunication = communication;
+                database.DeleteAllLocations();
+                database.DeleteAllMessages();
+            }
+        }
+
+        [Fact]
+        public void ASyncReplyIsSavedWithEmptyCoordinatesAndAmountsWhoseKeysJoinAlike()
+        {
+            XElement Order(string id, string unitId) => new XElement("order", new XAttribute("id-order", id), new XAttribute("action-kind", "deliver"),
+                new XAttribute("order-number", "N"), new XAttribute("client-name", "C"), new XAttribute("product", "P"), new XAttribute("tactical-start", ""),
+                new XAttribute("action-kind-name", "K"), new XAttribute("sorting-key", "1"), new XAttribute("comment", ""),
+                new XElement("amount-unit", new XAttribute("unit-id", unitId), new XAttribute("agreed-amount", "5"), new XAttribute("unit-code", "kg"), new XAttribute("unit-name", "kilograms")));
+            var stop = new XElement("stop", new XAttribute("id-stop", "9101"), Order("23", "1"), Order("3", "12"),
+                ("address-code address-name street-name door-number city-name phone-number phone-number-second appointment-start-time appointment-finish-time " +
+                 "planned-start-time planned-finish-time status longitude latitude stop-comment name action-kind-name sorting-key odometer-required kilometers external-id")
+                    .Split(' ').Select(name => new XAttribute(name, "")));
+            var trip = new XElement("trip", new XAttribute("id-trip", "9100"), new XAttribute("trip-name", "T"), new XAttribute("earliest-start-date", ""),
+                new XAttribute("latest-finish-date", ""), new XAttribute("comment", ""), new XAttribute("kilometers", ""), new XElement("stops", stop));
+            var database = ORDServiceLocator.SQLiteDatabase;
+            var communication = ORDServiceLocator.ORDMobileServerCommunication;
+            var recorder = new UploadRecorder();
+            ORDServiceLocator.ORDMobileServerCommunication = recorder;
+            try
+            {
+                Phone.RunOnMain(() => new TripsDataService().Sync(new Activity(), false, DateTime.MinValue, new ViewModelObservableCollection<TripInfo>()));
+                Phone.RunOnMain(() => recorder.Reply(new XDocument(new XElement("response", new XElement("trips", trip)))));
+
+                Assert.Equal(0, database.GetStop(9101).Longitude);
+                Assert.Equal(new[] { 1, 12 }, new[] { "23d", "3d" }.Select(order => database.GetAmounts(order).Single().UnitId));
+            }
+            finally
+            {
+                ORDServiceLocator.ORDMobileServerCommunication = communication;
             }
         }
 

@@ -107,6 +107,27 @@ namespace Welbeza.Mobile.ORD.Tests
         }
 
         [Fact]
+        public void OnlyTheAcceptedCertificateIsTrusted()
+        {
+            using (var session = new Device.Session(Device.NewDataFolder()))
+            {
+                using (new Server())
+                    foreach (var command in Server.SignIn)
+                        session.Send(command);
+
+                File.Delete(Server.CertificateFile);
+                using (var other = new Server())
+                {
+                    var refreshed = session.Send("tap toolbar_settings");
+
+                    Assert.DoesNotContain("ApplyData", other.Log);
+                    Assert.Contains("[toolbar_settings] <offline_yellow_48>", refreshed);
+                    Assert.Contains("[TripName] Trip 1", refreshed);
+                }
+            }
+        }
+
+        [Fact]
         public void OfflineTheTripsComeFromTheDatabaseAndAMessageWaits()
         {
             using (var server = new Server())

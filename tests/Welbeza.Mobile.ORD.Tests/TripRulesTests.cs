@@ -67,6 +67,18 @@ namespace Welbeza.Mobile.ORD.Tests
         }
 
         [Fact]
+        public void NewAmountsForAnOrderAreAnnouncedUnderTheirPropertyName()
+        {
+            var order = new OrderInfo();
+            string changed = null;
+            order.PropertyChanged += (s, e) => changed = e.PropertyName;
+
+            order.Amounts = new Generic.ViewModelObservableCollection<OrderAmountInfo>();
+
+            Assert.Equal("Amounts", changed);
+        }
+
+        [Fact]
         public void TheStopsListLeavesOutTheCoupleStopInStopOrder()
         {
             var trip = Trip(Stop(4, StopKind.decouple, StatusType.mutable, 3), Stop(2, StopKind.pause, StatusType.mutable, 2),

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Xunit;
 
@@ -27,6 +28,16 @@ namespace Welbeza.Mobile.ORD.Tests
             Assert.Matches(@"row 0:\n    \[TextViewStopName\] Goes", stops);
             Assert.Matches(@"row 1:\n    \[pausieImage\] <icon_pause_a>", stops);
             Assert.Matches(@"row 2:\n    \[TextViewStopName\] Velsen", stops);
+        }
+
+        [Fact]
+        public void AStopsScreenFollowsTheTripsARefreshBrings()
+        {
+            var s = Device.After(Device.DemoSignIn, Device.NewDataFolder(), "tap StatusButton 1", "item List 1", "item liststop 0", "tap syncImageView");
+
+            // The demo server's schedule comes back unstarted, so the stop can no longer be started.
+            Assert.Contains("[statusButton] (Start stop)", s[2]);
+            Assert.DoesNotContain("[statusButton]", s[3]);
         }
 
         [Fact]
@@ -63,6 +74,8 @@ namespace Welbeza.Mobile.ORD.Tests
             Assert.Equal(Finished, Device.Saved(folder, "select Status from StopInfo where IdStop = ?", Decouple));
             Assert.Equal(3, Device.Saved(folder, "select Status from TripInfo where IdTrip = ?", Trip1));
             Assert.Equal(1, Device.Saved(folder, "select count(*) from TripInfo where IdTrip = ? and Kilometers = 120 and MaintenanceTime = 5 and ServiceTime = 10", Trip1));
+            // Finished now, not at the planned latest finish five hours on.
+            Assert.Equal(1, Device.Saved(folder, "select count(*) from TripInfo where IdTrip = ? and FinishDate < ?", Trip1, DateTime.Now.AddHours(1).ToString("yyyy-MM-ddTHH:mm:ss")));
         }
 
         [Fact]

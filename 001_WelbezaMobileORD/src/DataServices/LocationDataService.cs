@@ -24,11 +24,12 @@ namespace Welbeza.Mobile.ORD.DataServices
             ORDServiceLocator.AppState.LastAttemptedGPSSync = DateTime.Now.ToUniversalTime();
             ORDServiceLocator.ORDMobileServerCommunication.GPSUpdates(context, locationLog, x =>
                 {
-                    // Stored locations are cleared only on an explicit success reply; on a null or
-                    // failed reply they stay queued for the next run.
+                    // The sent location is cleared only on an explicit success reply; on a null or
+                    // failed reply it stays queued for the next run, and a newer one saved while
+                    // the upload was on its way stays too.
                     if (x != null && x.Root.Attribute("success").Value == "True")
                     {
-                        ORDServiceLocator.SQLiteDatabase.DeleteAllLocations();
+                        ORDServiceLocator.SQLiteDatabase.DeleteLocations(locationLog.Time);
                     }
                 });
         }

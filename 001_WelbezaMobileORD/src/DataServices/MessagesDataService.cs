@@ -15,13 +15,14 @@ namespace Welbeza.Mobile.ORD.DataServices
             // While offline usage is on, queued messages stay in the database and are not sent.
             if (ORDServiceLocator.AppState.OfflineUsage) return; //you should stay offline
 
-            ORDServiceLocator.ORDMobileServerCommunication.SendMessage(context, ORDServiceLocator.SQLiteDatabase.GetMessage(), x =>
+            var message = ORDServiceLocator.SQLiteDatabase.GetMessage();
+            ORDServiceLocator.ORDMobileServerCommunication.SendMessage(context, message, x =>
             {
-                // Messages are deleted only after the server confirms success, so a failed send
-                // leaves the queue intact.
+                // The sent message is deleted only after the server confirms success, so a failed
+                // send leaves the queue intact, and a message queued meanwhile stays.
                 if (x!=null && x.Root.Attribute("success").Value == "True")
                 {
-                    ORDServiceLocator.SQLiteDatabase.DeleteAllMessages();
+                    ORDServiceLocator.SQLiteDatabase.DeleteMessage(message);
                 }
             });
         }

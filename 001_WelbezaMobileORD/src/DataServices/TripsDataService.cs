@@ -172,8 +172,8 @@ namespace Welbeza.Mobile.ORD.DataServices
                                     {
                                         amountInfo.IdOrder = order.PkIdOrder;
                                         // The amount key joins the unit id with the order key,
-                                        // e.g. unit 3 and order "12D" give "312D".
-                                        amountInfo.PkAmountId = amountInfo.UnitId + amountInfo.IdOrder;
+                                        // e.g. unit 3 and order "12D" give "3-12D".
+                                        amountInfo.PkAmountId = amountInfo.UnitId + "-" + amountInfo.IdOrder;
                                         amounts.Add(amountInfo);
                                         order.Amounts.Add(amountInfo);
                                     }
@@ -220,7 +220,7 @@ namespace Welbeza.Mobile.ORD.DataServices
 
         /// <summary>
         /// Any status other than "started" or "finished" maps to mutable, and any name other than
-        /// stop, drive_through or couple maps to decouple.
+        /// stop, drive_through or couple maps to decouple. Empty coordinates become 0.
         /// </summary>
         public StopInfo GetStop(XElement s)
         {
@@ -248,8 +248,8 @@ namespace Welbeza.Mobile.ORD.DataServices
                 Status = s.Attribute("status").Value == "started" ? StatusType.started :
                             s.Attribute("status").Value == "finished" ? StatusType.finished : StatusType.mutable,
 
-                Longitude = s.Attribute("longitude").Value != null ? double.Parse(s.Attribute("longitude").Value, CultureInfo.InvariantCulture) : 0,
-                Latitude = s.Attribute("latitude").Value != null ? double.Parse(s.Attribute("latitude").Value, CultureInfo.InvariantCulture) : 0,
+                Longitude = !String.IsNullOrEmpty(s.Attribute("longitude").Value) ? double.Parse(s.Attribute("longitude").Value, CultureInfo.InvariantCulture) : 0,
+                Latitude = !String.IsNullOrEmpty(s.Attribute("latitude").Value) ? double.Parse(s.Attribute("latitude").Value, CultureInfo.InvariantCulture) : 0,
                 Comment = s.Attribute("stop-comment").Value,
 
                 StopKind = s.Attribute("name").Value == "stop" ? StopKind.stop :
@@ -396,10 +396,6 @@ namespace Welbeza.Mobile.ORD.DataServices
             trip.Status = status;
             trip.ChangedDate = DateTime.Now;
 
-            // The trip is saved before StartDate or FinishDate are set below, so those times reach
-            // the database only through a later save.
-            ORDServiceLocator.SQLiteDatabase.SaveTrip(trip);
-
             if (status == TripType.started)
             {
                 trip.StartDate = DateTime.Now;
@@ -431,6 +427,9 @@ namespace Welbeza.Mobile.ORD.DataServices
                     ORDServiceLocator.SQLiteDatabase.SaveStop(decouple);
                 }
             }
+
+            // The trip is saved after StartDate or FinishDate is set above, so those times are kept.
+            ORDServiceLocator.SQLiteDatabase.SaveTrip(trip);
 
             if (!ORDServiceLocator.AppState.ModeDemo && context != null)
             {

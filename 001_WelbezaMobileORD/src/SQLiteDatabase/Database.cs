@@ -429,6 +429,14 @@ namespace Welbeza.Mobile.ORD.SQLiteDatabase
             }
         }
 
+        public int DeleteLocations(DateTime untilTime)
+        {
+            lock (_lock)
+            {
+                return Table<LocationInfo>().Delete(l => l.Time <= untilTime);
+            }
+        }
+
         public MessageInfo GetMessage()
         {
             lock (_lock)
@@ -443,6 +451,14 @@ namespace Welbeza.Mobile.ORD.SQLiteDatabase
             lock (_lock)
             {
                 InsertOrReplace(message);
+            }
+        }
+
+        public int DeleteMessage(MessageInfo message)
+        {
+            lock (_lock)
+            {
+                return Table<MessageInfo>().Delete(m => m.CreatedDate == message.CreatedDate);
             }
         }
 

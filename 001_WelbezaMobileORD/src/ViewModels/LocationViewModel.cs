@@ -86,7 +86,7 @@ namespace Welbeza.Mobile.ORD.ViewModels
                 if (time != value)
                 {
                     time = value;
-                    RaisePropertyChanged("time");
+                    RaisePropertyChanged("Time");
                 }
             }
         }
@@ -101,7 +101,7 @@ namespace Welbeza.Mobile.ORD.ViewModels
                 if (comment != value)
                 {
                     comment = value;
-                    RaisePropertyChanged("comment");
+                    RaisePropertyChanged("Comment");
                 }
             }
         }

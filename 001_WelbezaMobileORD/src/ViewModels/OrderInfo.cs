@@ -234,9 +234,9 @@ namespace Welbeza.Mobile.ORD.ViewModels
             }
             set {
                 if (amounts != value) {
-                    ValidateProperty("OrderAmounts", value);
+                    ValidateProperty("Amounts", value);
                     amounts = value;
-                    RaisePropertyChanged("OrderAmounts");
+                    RaisePropertyChanged("Amounts");
                 }
             }
         }

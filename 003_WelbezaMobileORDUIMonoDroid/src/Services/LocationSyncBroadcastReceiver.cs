@@ -25,6 +25,8 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.Services
         private static readonly Intent SelfIntent = new Intent(GPS_SYNC_ALERT);
         private static bool hasRestartAlarm = false;
         private static readonly object Locker = new object();
+        // The pending intent of the armed alarm, so that it can be cancelled.
+        private static PendingIntent sender;
 
         // A single view model for the whole process, created from the application context.
         public static LocationViewModel LocationViewModel = new LocationViewModel(Application.Context);
@@ -91,7 +93,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.Services
                         var rnd = new System.Random();
                         // Each alarm gets a random request code of at least 1002, so new pending
                         // intents do not replace each other.
-                        var sender = PendingIntent.GetBroadcast(context, rnd.Next(1002, int.MaxValue), SelfIntent, PendingIntentFlags.UpdateCurrent);
+                        sender = PendingIntent.GetBroadcast(context, rnd.Next(1002, int.MaxValue), SelfIntent, PendingIntentFlags.UpdateCurrent);
 
                         // GPSSyncInterval is in minutes; for example, 5 gives 300000 ms.
                         var interval = (long)TimeSpan.FromMinutes(ORDServiceLocator.AppState.GPSSyncInterval).TotalMilliseconds;
@@ -132,11 +134,11 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.Services
             }
         }
 
-        // Cancels only a pending intent with request code 0 that matches the intent; the flag is
-        // reset so a later trigger can arm a new alarm.
+        // Cancels the armed alarm's pending intent, or one with request code 0 when none was
+        // armed; the flag is reset so a later trigger can arm a new alarm.
         public static void DisableRepeatingAlarm()
         {
-            var i = PendingIntent.GetBroadcast(Application.Context, 0, new Intent(GPS_SYNC_ALERT), 0);
+            var i = sender ?? PendingIntent.GetBroadcast(Application.Context, 0, new Intent(GPS_SYNC_ALERT), 0);
             (Application.Context.GetSystemService(Context.AlarmService) as AlarmManager).Cancel(i);
             hasRestartAlarm = false;
         }

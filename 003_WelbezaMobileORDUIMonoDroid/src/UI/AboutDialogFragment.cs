@@ -21,7 +21,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
         /// <summary>
         /// Needed when Android recreates the fragment; in that case context stays null and
-        /// OnCreateDialog would fail.
+        /// OnCreateDialog uses the fragment's own activity.
         /// </summary>
         public AboutDialogFragment()
         {
@@ -34,7 +34,9 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
         public override Dialog OnCreateDialog(Bundle savedState)
         {
-            // Inflates with the context passed by the caller, not the fragment's own.
+            // Inflates with the context passed by the caller, or the fragment's own activity when
+            // the fragment was recreated.
+            var context = this.context ?? Activity;
             var inflater = (LayoutInflater)context.GetSystemService(Context.LayoutInflaterService);
             view = inflater.Inflate(Resource.Layout.AboutDialog, null, false);
             SetView();

@@ -73,7 +73,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                     if (apiClient?.IsConnected == false)
                         // connect with the api client.  This eventually calls OnConnected
                         apiClient.Connect();
-                    else
+                    else if (apiClient == null)
                         StopSelf();
                 }
                 else
@@ -143,7 +143,10 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                         case LocationSettingsStatusCodes.ResolutionRequired:
                             var activity = Main.Context as Activity;
                             if (activity == null)
+                            {
+                                StopSelf();
                                 return;
+                            }
 
                             if (!result.LocationSettingsStates.IsGpsUsable)
                             {
@@ -154,7 +157,8 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                             LocationServices.FusedLocationApi.RequestLocationUpdates(this.apiClient, locationRequest, this);
                             break;
                         case LocationSettingsStatusCodes.SettingsChangeUnavailable:
-                            // We cant resolve the issue, do nothing
+                            // The issue cannot be resolved, so the service stops
+                            StopSelf();
                             break;
                     }
                 }

@@ -125,7 +125,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                 {
                     // The callback's first value decides how an error text is handled: true shows
                     // it as a toast and continues, false stops the sign-in.
-                    if (!string.IsNullOrEmpty(err))
+                    if (!string.IsNullOrEmpty(err) || !s)
                     {
                         if (s)
                         {
@@ -133,8 +133,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                         }
                         else
                         {
-                            // This check sits inside a non-empty test, so the timeout broadcast is
-                            // never sent from here.
+                            // A failure without an error text is taken as a timeout.
                             if (err == string.Empty)
                             {
                                 Intent alert = new Intent("com.obraro.allavex.timeouterror");
@@ -204,10 +203,11 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                                     ServiceLocator.MessageDialog.ShowMessage(this, Resources.GetString(Resource.String.Information),
                                     Resources.GetString(Resource.String.LoginFailed) + ": " + error, Welbeza.Mobile.Generic.MessageType.Error);
                             }
+
+                            // Runs once the user is validated, so the screen closes only if a user
+                            // name was already set.
+                            OnBackPressed();
                         },ORDServiceLocator.AppState.IgnoreSSLErrors,false);
-                    // Runs right after ValidateUser is started, not in its callback, so the screen
-                    // closes only if a user name was already set.
-                    OnBackPressed();
 
                 });
         }

@@ -115,6 +115,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                 LogoutMethod(false,false);
 
             ToggleStateAllBroadcastReceivers(ComponentEnabledState.Disabled);
+            ORDServiceLocator.AppState.OfflineUsage_Changed -= OnConnectivityChanged;
             
             base.OnDestroy();
         }
@@ -152,7 +153,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
             ORDServiceLocator.ORDMobileServerCommunication.ValidateVersion(this, appState.Domain, appState.Environment, appState.IgnoreSSLErrors,
                 (s, e) =>
                 {
-                    if (e != string.Empty)
+                    if (e != string.Empty || !s)
                     {
                         if (s)
                         {

@@ -32,6 +32,13 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
         public override Dialog OnCreateDialog(Bundle savedState)
         {
+            // A fragment the system recreates has lost what its constructor was given, so it
+            // closes instead of showing.
+            if (currentStop == null)
+            {
+                Dismiss();
+                return base.OnCreateDialog(savedState);
+            }
             // Depends on the context passed to the constructor; it is not read from the fragment's
             // own state.
             var inflater = (LayoutInflater)context.GetSystemService(Context.LayoutInflaterService);

@@ -207,8 +207,8 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
           holder.OrderComment.Text = holder.Item.Comment;
           // Tactical time is shown in local time, or "-" when absent.
           holder.TacticalTime.Text =  holder.Item.TacticalTime.HasValue ? CustomDateFormat.DateTimeFormat(holder.Item.TacticalTime.Value.ToLocalTime(), "t", this) : "-";
-          // Only the first amount is shown; an empty Amounts array would throw on index 0.
-          if (holder.Item.Amounts != null && holder.Item.Amounts[0] != null)
+          // Only the first amount is shown, or " - " when there is none.
+          if (holder.Item.Amounts != null && holder.Item.Amounts.FirstOrDefault() != null)
           {
             holder.OrderAmount.Text = holder.Item.Amounts[0].AgreedAmount.ToString();
           }
@@ -231,10 +231,9 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
           {
             if (holder.Item.PlannedFinishTime != null)
             {
-              // Same day of year shows times only, for example "08:00 - 10:00"; otherwise full
-              // dates are shown. Only the day of year is compared, so the same day in different
-              // years also counts as same-day.
-              if (holder.Item.PlannedStartTime.Value.DayOfYear == holder.Item.PlannedFinishTime.Value.DayOfYear)
+              // The same local date shows times only, for example "08:00 - 10:00"; otherwise full
+              // dates are shown.
+              if (holder.Item.PlannedStartTime.Value.ToLocalTime().Date == holder.Item.PlannedFinishTime.Value.ToLocalTime().Date)
               {
                 holder.Time.Text = CustomDateFormat.DateTimeFormat(holder.Item.PlannedStartTime.Value.ToLocalTime(), "t", this) + " - " +
                 CustomDateFormat.DateTimeFormat(holder.Item.PlannedFinishTime.Value.ToLocalTime(), "t", this);
@@ -432,6 +431,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
           {
             if (viewModel.SelectedTrip.SelectedStop != null)
             {
+              selectedTrip = viewModel.SelectedTrip;
               currentStop = viewModel.SelectedTrip.SelectedStop;
             }
             else

@@ -49,6 +49,13 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
         public override Dialog OnCreateDialog(Bundle savedState)
         {
+            // A fragment the system recreates has lost what its constructor was given, so it
+            // closes instead of showing.
+            if (currentStop == null)
+            {
+                Dismiss();
+                return base.OnCreateDialog(savedState);
+            }
             var inflater = (LayoutInflater)context.GetSystemService(Context.LayoutInflaterService);
 
             var view = inflater.Inflate(Resource.Layout.StopDetails, null);

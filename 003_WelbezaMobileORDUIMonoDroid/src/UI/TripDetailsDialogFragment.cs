@@ -70,6 +70,13 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
         public override Dialog OnCreateDialog(Bundle savedState)
         {
+            // A fragment the system recreates has lost what its constructor was given, so it
+            // closes instead of showing.
+            if (context == null)
+            {
+                Dismiss();
+                return base.OnCreateDialog(savedState);
+            }
             var inflater = (LayoutInflater)context.GetSystemService(Context.LayoutInflaterService);
 
             view = inflater.Inflate(Resource.Layout.TripFinish, null);
@@ -120,8 +127,8 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                 PlusClick(valueControlKm, 999999999999);
             };
 
-            // With either optional row missing, the keyboard action on the km field becomes Done.
-            if (FirstOptionalValue == -1 || SecondOptionalValue == -1)
+            // With both optional rows missing, the keyboard action on the km field becomes Done.
+            if (FirstOptionalValue == -1 && SecondOptionalValue == -1)
             {
                 valueControlKm.ImeOptions = ImeAction.Done;
             }
@@ -149,10 +156,10 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                     PlusClick(valueControlMaintenance, 999);
                 };
 
-                // With no refuel row, Done is set on the km field.
+                // With no refuel row, Done is set on the maintenance field.
                 if (SecondOptionalValue == -1)
                 {
-                    valueControlKm.ImeOptions = ImeAction.Done;
+                    valueControlMaintenance.ImeOptions = ImeAction.Done;
                 }
             }
         }
@@ -257,10 +264,10 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
         private void PlusClick(EditText valueControl, long maxValue)
         {
-            // An empty field counts as 0, so plus gives 1. Only equality stops at the cap: with a
-            // cap of 999, 999 stays 999, yet a typed 1200 becomes 1201.
+            // An empty field counts as 0, so plus gives 1. A value at or above the cap stays as it
+            // is: with a cap of 999, 999 stays 999 and a typed 1200 stays 1200.
             var value = string.IsNullOrEmpty(valueControl.Text) ? 0 : Int64.Parse(valueControl.Text);
-            if (value == maxValue)
+            if (value >= maxValue)
                 return;
             value++;
             valueControl.Text = Convert.ToString(value);

@@ -89,8 +89,8 @@ namespace Welbeza.Mobile.MonoDroid.DataAdapters
         {
             var item = items[position];
             View view = convertView;
-            // A recycled view keeps the image from its earlier row when this row has no image,
-            // because the image is only set when ImgData is non-empty.
+            // A recycled view may still show the image of its earlier row, so a row without an
+            // image clears it.
             if (view == null) // no view to re-use, create new
                 view = context.LayoutInflater.Inflate(Resource.Layout.imagewithtextlistitem, null);
             
@@ -109,6 +109,8 @@ namespace Welbeza.Mobile.MonoDroid.DataAdapters
                     view.FindViewById<ImageView>(Resource.Id.image).SetImageBitmap(image);
                 }
             }
+            else
+                view.FindViewById<ImageView>(Resource.Id.image).SetImageBitmap(null);
 
             return view;
         }
