@@ -153,7 +153,6 @@ namespace Welbeza.Mobile.ORD
 
             if (sslError != null)
             {
-                ServicePointManager.ServerCertificateValidationCallback -= callback;
                 HandleSSLError(((ErrorContext)errorContext).invokeMethod, sslError, ((ErrorContext)errorContext).ignoreSSLError);
                 return;
             }
