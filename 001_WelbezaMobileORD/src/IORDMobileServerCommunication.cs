@@ -24,6 +24,6 @@ namespace Welbeza.Mobile.ORD
         /// </summary>
         void Sync(object context, bool onBackground, ViewModelObservableCollection<TripInfo> changedTrips, OnNewData newDataEvent);
         void GPSUpdates(object context, LocationInfo location, OnNewData newDataEvent);
-        void SendMessage(object context, MessageInfo locations, OnNewData newDataEvent);
+        void SendMessage(object context, MessageInfo message, OnNewData newDataEvent);
     }    
 }

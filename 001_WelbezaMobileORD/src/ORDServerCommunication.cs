@@ -273,7 +273,7 @@ namespace Welbeza.Mobile.ORD
                                                 ORDServiceLocator.AppState.EncryptedPassword,
                                                 ORDServiceLocator.AppState.Domain,
                                                 ORDServiceLocator.AppState.Environment, true,
-                                                (success, err, userFullName, resId, sessionInfo) =>
+                                                (success, err, userId, resId, sessionInfo) =>
                                                 {
                                                     if (success)
                                                     {

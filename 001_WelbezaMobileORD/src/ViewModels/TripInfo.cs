@@ -34,7 +34,7 @@ namespace Welbeza.Mobile.ORD.ViewModels
 		public object Context { get; set; }
 
 		/// <summary>
-		/// Action aus TripListViewModel.
+		/// Action aus TripsViewModel.
 		/// </summary>
 		[Ignore]
 		public IAppCommand ShowTripInfoCommand { get; private set; }
@@ -44,55 +44,55 @@ namespace Welbeza.Mobile.ORD.ViewModels
 		public IAppCommand FinishTripCommand { get; private set; }
 
 		/// <summary>
-		/// Aktionsobjekt. Wird im TripListViewModel belegt.
+		/// Aktionsobjekt. Wird im TripsViewModel belegt.
 		/// </summary>
 		[Ignore]
 		public Action<TripInfo> OnShowTripInfo { get; set; }
 
 		/// <summary>
-		/// Aktionsobjekt. Wird im TripListViewModel belegt.
+		/// Aktionsobjekt. Wird im TripsViewModel belegt.
 		/// </summary>
 		[Ignore]
 		public Action<TripInfo> OnStartTrip { get; set; }
 
 		/// <summary>
-		/// Aktionsobjekt. Wird im TripListViewModel belegt.
+		/// Aktionsobjekt. Wird im TripsViewModel belegt.
 		/// </summary>
 		[Ignore]
 		public Action<TripInfo> OnFinishTrip { get; set; }
 
 		/// <summary>
-		/// Aktionsobjekt. Wird im TripListViewModel belegt.
+		/// Aktionsobjekt. Wird im TripsViewModel belegt.
 		/// </summary>
 		[Ignore]
 		public Action<StopInfo> OnShowStopInfo { get; set; }
 
 		/// <summary>
-		/// Aktionsobjekt. Wird im TripListViewModel belegt.
+		/// Aktionsobjekt. Wird im TripsViewModel belegt.
 		/// </summary>
 		[Ignore]
 		public Action<StopInfo> OnShowMap { get; set; }
 
 		/// <summary>
-		/// Aktionsobjekt. Wird im TripListViewModel belegt.
+		/// Aktionsobjekt. Wird im TripsViewModel belegt.
 		/// </summary>
 		[Ignore]
 		public Action<StopInfo, string> OnCallPhone { get; set; }
 
 		/// <summary>
-		/// Aktionsobjekt. Wird im TripListViewModel belegt.
+		/// Aktionsobjekt. Wird im TripsViewModel belegt.
 		/// </summary>
 		[Ignore]
 		public Action<StopInfo> OnStartStop { get; set; }
 
 		/// <summary>
-		/// Aktionsobjekt. Wird im TripListViewModel belegt.
+		/// Aktionsobjekt. Wird im TripsViewModel belegt.
 		/// </summary>
 		[Ignore]
 		public Action<StopInfo> OnFinishStop { get; set; }
 
 		/// <summary>
-		/// Aktionsobjekt. Wird im TripListViewModel belegt.
+		/// Aktionsobjekt. Wird im TripsViewModel belegt.
 		/// </summary>
 		[Ignore]
 		public Action<StopInfo> OnRealizeStop { get; set; }
@@ -432,9 +432,8 @@ namespace Welbeza.Mobile.ORD.ViewModels
 								{
 									if (e.NewItems == null) return;
 
-									foreach (StopInfo newStop in e.NewItems)
+									foreach (StopInfo stopInfo in e.NewItems)
 									{
-										StopInfo stopInfo = newStop;
 										stopInfo.OnShowStopInfo = s => { if (OnShowStopInfo != null) OnShowStopInfo(s); };
 										stopInfo.OnShowMap = s => { if (OnShowMap != null) OnShowMap(s); };
 										stopInfo.OnCallPhone = (s, phoneNumber) => { if (OnCallPhone != null) OnCallPhone(s, phoneNumber); };

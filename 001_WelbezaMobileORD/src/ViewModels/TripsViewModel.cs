@@ -222,7 +222,7 @@ namespace Welbeza.Mobile.ORD.ViewModels
 		/// tripId is not used. The reading comes from the last trip in the leading run of finished
 		/// trips; 0 when the first trip is not finished.
 		/// </summary>
-		public long GetpPrevKM(int tripId)
+		public long GetPrevKM(int tripId)
 		{
 			TripInfo trip = Trips.TakeWhile(x => x.Status == TripType.finished).LastOrDefault();
 

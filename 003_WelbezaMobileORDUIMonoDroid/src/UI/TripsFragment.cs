@@ -169,7 +169,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                 return;
             }
 
-            var dialog = new TripDetailsDialogFragment(Activity, GetString(Resource.String.ODOmeterEnd), GetString(Resource.String.Finish), viewModel.GetpPrevKM(trip.IdTrip), 0, 0);
+            var dialog = new TripDetailsDialogFragment(Activity, GetString(Resource.String.ODOmeterEnd), GetString(Resource.String.Finish), viewModel.GetPrevKM(trip.IdTrip), 0, 0);
             dialog.PositiveActionClick += (s, e) =>
             {
                 trip.Kilometers = dialog.Value;
