@@ -220,7 +220,7 @@ namespace Welbeza.Mobile.ORD
                         // separator does not depend on the device locale.
                         var doc = new XDocument(
                                     new XElement("retrieve-version",
-                                        new XAttribute("app-version-id", Version.VersionNumber.ToString(CultureInfo.InvariantCulture).ToString()),
+                                        new XAttribute("app-version-id", Version.VersionNumber.ToString(CultureInfo.InvariantCulture)),
                                         new XAttribute("languagecode", ServiceLocator.Translation.GetLanguageCode())));
 
                         client.ValidateVersionAsync(doc.ToString());

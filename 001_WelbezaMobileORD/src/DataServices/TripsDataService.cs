@@ -65,30 +65,27 @@ namespace Welbeza.Mobile.ORD.DataServices
         {
             trips.StartUpdating();
             trips.Clear();
-            var xmlTrips = ORDServiceLocator.SQLiteDatabase.GetTrips();
+            var savedTrips = ORDServiceLocator.SQLiteDatabase.GetTrips();
 
-            foreach (var xmlTrip in xmlTrips)
+            foreach (var trip in savedTrips)
             {
-                xmlTrip.Stops.StartUpdating();
-                xmlTrip.Stops.Clear();
-                var xmlStops = ORDServiceLocator.SQLiteDatabase.GetStops(xmlTrip.IdTrip);
-                foreach (var xmlStop in xmlStops)
+                trip.Stops.StartUpdating();
+                trip.Stops.Clear();
+                var savedStops = ORDServiceLocator.SQLiteDatabase.GetStops(trip.IdTrip);
+                foreach (var stop in savedStops)
                 {
-                    var stop = xmlStop;
                     stop.Orders.StartUpdating();
                     stop.Orders.Clear();
-                    var xmlOrders = ORDServiceLocator.SQLiteDatabase.GetOrders(stop.IdStop);
-                    foreach (var xmlOrder in xmlOrders)
+                    var savedOrders = ORDServiceLocator.SQLiteDatabase.GetOrders(stop.IdStop);
+                    foreach (var order in savedOrders)
                     {
-                        var order = xmlOrder;
-
                         order.Amounts.StartUpdating();
                         order.Amounts.Clear();
-                        var xmlAmounts = ORDServiceLocator.SQLiteDatabase.GetAmounts(order.PkIdOrder);
+                        var savedAmounts = ORDServiceLocator.SQLiteDatabase.GetAmounts(order.PkIdOrder);
 
-                        foreach (var xmlAmount in xmlAmounts)
+                        foreach (var amount in savedAmounts)
                         {
-                            order.Amounts.Add(xmlAmount);
+                            order.Amounts.Add(amount);
                         }
 
                         // The first order of a stop with no unit code sets the code from its first
@@ -116,13 +113,13 @@ namespace Welbeza.Mobile.ORD.DataServices
                         stop.Orders.Add(order);
                     }
                     stop.Orders.EndUpdating();
-                    xmlTrip.Stops.Add(stop);
+                    trip.Stops.Add(stop);
                 }
-                xmlTrip.Stops.EndUpdating();
+                trip.Stops.EndUpdating();
                 // The trip status is derived from its stops, so it is set only after all stops are
                 // loaded.
-                xmlTrip.SetTripStatus();
-                trips.Add(xmlTrip);
+                trip.SetTripStatus();
+                trips.Add(trip);
             }
             // Only the outer collection's EndUpdating is dispatched to the UI thread, because it
             // is bound to the view.
@@ -348,8 +345,7 @@ namespace Welbeza.Mobile.ORD.DataServices
             }
             catch (Exception )
             {
-                var tempstring = "null value on sync.\r\n context: " + context + "\r\n onBackground =" + onBackground + "\r\n lastSyncDate: " + lastSyncDate + "\r\n trips: " + trips + "\r\n onSynchronized: " + onSynchronized + "\r\n appState: " + ORDServiceLocator.AppState;
-                HockeyApp.MetricsManager.TrackEvent(tempstring);
+                HockeyApp.MetricsManager.TrackEvent("null value on sync.\r\n context: " + context + "\r\n onBackground =" + onBackground + "\r\n lastSyncDate: " + lastSyncDate + "\r\n trips: " + trips + "\r\n onSynchronized: " + onSynchronized + "\r\n appState: " + ORDServiceLocator.AppState);
             }
         }
 
