@@ -171,7 +171,7 @@ namespace Welbeza.Mobile.Adapter.Mockup.DataGenerator.Commands
 		/// </summary>
 		private IXMLNodeAdapter AddStop
 		(IXMLNodeAdapter parent, int idStop, string addressCode, string addressName, string streetName,
-		 string doorNumber, string cityName, string phoneNumber, DateTime plannedStartDate, DateTime plannedFinishDate, string status, double x, double y, string stopKind, string peopleNeeded, string duration, string comments)
+		 string doorNumber, string cityName, string phoneNumber, DateTime plannedStartDate, DateTime plannedFinishDate, string status, double longitude, double latitude, string stopKind, string peopleNeeded, string duration, string comments)
 		{
 			var stop = parent.AddChild("stop");
 			stop.Attributes["id-stop"] = idStop.ToString(CultureInfo.InvariantCulture);
@@ -189,10 +189,8 @@ namespace Welbeza.Mobile.Adapter.Mockup.DataGenerator.Commands
 			stop.Attributes["planned-start-time"] = plannedStartDate.ToString(CultureInfo.InvariantCulture);
 			stop.Attributes["planned-finish-time"] = plannedFinishDate.ToString(CultureInfo.InvariantCulture);
 			stop.Attributes["status"] = status;
-			// x is written as longitude and y as latitude. With the values used here, 36.24475
-			// becomes the longitude.
-			stop.Attributes["longitude"] = x.ToString(CultureInfo.InvariantCulture);
-			stop.Attributes["latitude"] = y.ToString(CultureInfo.InvariantCulture);
+			stop.Attributes["longitude"] = longitude.ToString(CultureInfo.InvariantCulture);
+			stop.Attributes["latitude"] = latitude.ToString(CultureInfo.InvariantCulture);
 			stop.Attributes["peopleneeded"] = peopleNeeded;
 			stop.Attributes["duration"] = duration;
 			stop.Attributes ["stop-comment"] = comments;
