@@ -17,10 +17,10 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid
         public static class GenericHelpers
         {
             /// <summary>
-            /// Schedules a single wake-up alarm dellayMills from now on the elapsed-realtime clock,
+            /// Schedules a single wake-up alarm delayMillis from now on the elapsed-realtime clock,
             /// which ignores wall-clock changes.
             /// </summary>
-            public static void RegisterExactAlarm(Context context, Android.App.PendingIntent sender, long dellayMills)
+            public static void RegisterExactAlarm(Context context, Android.App.PendingIntent sender, long delayMillis)
             {
                 var build = Build.VERSION.SdkInt;
                 if (context == null)
@@ -39,17 +39,17 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid
                 if (build < BuildVersionCodes.Kitkat)
                 {
                     // Before KitKat, Set is still exact.
-                    am.Set(Android.App.AlarmType.ElapsedRealtimeWakeup, SystemClock.ElapsedRealtime() + dellayMills, sender);
+                    am.Set(Android.App.AlarmType.ElapsedRealtimeWakeup, SystemClock.ElapsedRealtime() + delayMillis, sender);
                 }
                 else if (BuildVersionCodes.Kitkat <= build && build < BuildVersionCodes.M)
                 {
-                    am.SetExact(Android.App.AlarmType.ElapsedRealtimeWakeup, SystemClock.ElapsedRealtime() + dellayMills, sender);
+                    am.SetExact(Android.App.AlarmType.ElapsedRealtimeWakeup, SystemClock.ElapsedRealtime() + delayMillis, sender);
                 }
                 else if (build >= BuildVersionCodes.M)
                 {
                     // From M onward, the alarm has to be allowed while idle so that Doze does not
                     // hold back the sync.
-                    am.SetExactAndAllowWhileIdle(Android.App.AlarmType.ElapsedRealtimeWakeup, SystemClock.ElapsedRealtime() + dellayMills, sender);
+                    am.SetExactAndAllowWhileIdle(Android.App.AlarmType.ElapsedRealtimeWakeup, SystemClock.ElapsedRealtime() + delayMillis, sender);
                 }
             }
 
@@ -59,7 +59,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid
                 {
                     // Before API 23, permissions are granted at install time, so none need
                     // checking.
-                    if ((int)Build.VERSION.SdkInt < 23)
+                    if (Build.VERSION.SdkInt < BuildVersionCodes.M)
                     {
                         return true;
                     }
@@ -78,7 +78,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid
             {
                 try
                 {
-                    if ((int)Build.VERSION.SdkInt < 23)
+                    if (Build.VERSION.SdkInt < BuildVersionCodes.M)
                     {
                         return true;
                     }

@@ -85,14 +85,14 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.Services
             ConnectionChangedListener.activity = activity;
         }
 
-        private static void SetRefreshImageState(Java.Lang.Object usedContext, int drawable, ImageView image)
+        private static void SetRefreshImageState(Context usedContext, int drawable, ImageView image)
         {
             if (image == null)
             {
                 return;
             }
 
-            image.SetImageDrawable(Android.Support.V4.Content.ContextCompat.GetDrawable((Context)usedContext,  drawable));
+            image.SetImageDrawable(Android.Support.V4.Content.ContextCompat.GetDrawable(usedContext,  drawable));
         }
 
         public static void ChangeEnabledState(Context context, ComponentEnabledState state)

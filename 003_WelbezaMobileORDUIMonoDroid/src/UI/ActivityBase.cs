@@ -30,7 +30,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
         {
             var newTheme = this.Resources.NewTheme();
             // Before Lollipop the compat variant of the flat dark theme is used.
-            newTheme.ApplyStyle((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.Lollipop ? Resource.Style.AppThemeCompatFlatDark : Resource.Style.AppThemeFlatDark, true);
+            newTheme.ApplyStyle(Build.VERSION.SdkInt < BuildVersionCodes.Lollipop ? Resource.Style.AppThemeCompatFlatDark : Resource.Style.AppThemeFlatDark, true);
             this.Theme.SetTo(newTheme);
         }
 

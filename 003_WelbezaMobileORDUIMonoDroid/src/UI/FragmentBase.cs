@@ -20,8 +20,8 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
             var newTheme = this.Resources.NewTheme();
             // Changes the theme of the whole activity, not only this fragment.
-            newTheme.ApplyStyle((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.Lollipop ? Resource.Style.AppThemeCompatFlatDark : Resource.Style.AppThemeFlatDark, true);
-            ((Android.Content.Context)this.Activity).Theme.SetTo(newTheme);
+            newTheme.ApplyStyle(Build.VERSION.SdkInt < BuildVersionCodes.Lollipop ? Resource.Style.AppThemeCompatFlatDark : Resource.Style.AppThemeFlatDark, true);
+            this.Activity.Theme.SetTo(newTheme);
 
             // Returns the fragment's current View, which is still null during the first creation
             // unless a subclass set it.

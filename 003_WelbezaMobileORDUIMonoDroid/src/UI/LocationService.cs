@@ -45,7 +45,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
             {
                 // From API 23 on, location permission is granted at runtime, and only an activity
                 // can ask for it.
-                if ((int)Build.VERSION.SdkInt >= 23)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
                 {
                     // Main.Context holds the last Main activity; without it nothing can be
                     // requested, so the start is only deferred.
@@ -221,7 +221,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
             }
         }
 
-        public void OnConnectionFailed(ConnectionResult bundle)
+        public void OnConnectionFailed(ConnectionResult result)
         {
         }
 
