@@ -205,7 +205,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
         /// Connectivity changes are passed on only as a broadcast to the receiver that shows the
         /// sync alert.
         /// </summary>
-        void OnConnectivityChanged(bool obj = true)
+        void OnConnectivityChanged(bool offlineUsage = true)
         {
             Intent alert = new Intent("com.obraro.allavex.syncalert");
             SendBroadcast(alert);

@@ -29,7 +29,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
     {
       base.OnCreate(bundle);
       SetContentView(Resource.Layout.StopDetailsLayout);
-      // The view model must already hold a selected trip with a selected stop, or line 39 throws.
+      // The view model must already hold a selected trip with a selected stop, or this throws.
       viewModel = TripsFragment.viewModel;
       selectedTrip = viewModel.SelectedTrip;
       currentStop = viewModel.SelectedTrip.SelectedStop;
@@ -223,7 +223,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
           if (holder.Item == null)
             return;
           holder.Item.Context = this;
-          holder.StopName.Text = GetString(Resource.String.Stop) + " " + holder.Item.AddressCode.ToString();
+          holder.StopName.Text = GetString(Resource.String.Stop) + " " + holder.Item.AddressCode;
           holder.PlannedText.Text = GetString(Resource.String.StopDetailsPlannedText) + " " + holder.Item.TotalPlannedAmount.ToString();
           holder.FullAddressText.Text = holder.Item.Location;
           // With no start or finish time, the time text is left as the layout sets it.

@@ -233,7 +233,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                     }
                     holder.Item = i;
 
-                    holder.StopLocation.Text = holder.Item.Location.ToString();
+                    holder.StopLocation.Text = holder.Item.Location;
 
                     switch (holder.Item.Status)
                     {
@@ -252,7 +252,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
                             break;
                     }
 
-                    holder.StopName.Text = holder.Item.AddressCode.ToString();
+                    holder.StopName.Text = holder.Item.AddressCode;
 
                     if (holder.Item.PlannedStartTime.HasValue)
                     {
@@ -337,14 +337,14 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
             // One of the two casts succeeds depending on the row kind; an unknown tag is ignored.
             StopViewHolder holder = view.Tag as StopViewHolder;
-            PauseViewHolder Pholder = view.Tag as PauseViewHolder;
+            PauseViewHolder pauseHolder = view.Tag as PauseViewHolder;
 
             if (holder != null)
             {
                 StatusChange(holder.Item);
-            } else if (Pholder != null)
+            } else if (pauseHolder != null)
             {
-                StatusChange(Pholder.Item);
+                StatusChange(pauseHolder.Item);
             }
         }
 
@@ -430,7 +430,7 @@ namespace Welbeza.Mobile.ORD.UI.MonoDroid.UI
 
         protected virtual void List_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            OnListItemClick(list, e.View, e.Position, e.Id); ;
+            OnListItemClick(list, e.View, e.Position, e.Id);
         }
 
         /// <summary>
