@@ -13,9 +13,7 @@ namespace Welbeza.Mobile.MonoDroid
     {
         public static bool Is24Hours(Context context)
         {
-            bool is24Hr = false;
-            is24Hr = Android.Text.Format.DateFormat.Is24HourFormat(context);
-            return is24Hr;
+            return Android.Text.Format.DateFormat.Is24HourFormat(context);
         }
 
         /// <summary>

@@ -36,7 +36,6 @@ namespace Welbeza.Mobile.MonoDroid
 
             ((Android.App.ProgressDialog)(progressToken)).Dismiss();
             ((Android.App.ProgressDialog)(progressToken)).Dispose();
-            progressToken = null;
         }
 
         #endregion Public Methods
